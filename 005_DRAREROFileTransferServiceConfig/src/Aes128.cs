@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.IO;
+
+namespace DRARERO.FileTransferService.Configuration
+{
+    public static class Aes128
+    {
+        #region properties
+
+        private static readonly byte[] AesKey = {
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00
+        };
+
+        private static readonly byte[] AesIV = {
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,
+            0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00
+        };
+
+        #endregion
+
+        /// <summary>
+        /// Verschlüsselt den übergebenen String und liefert ein Byte-Array als Ergebnis zurück
+        /// </summary>
+        /// <param name="value">zu verschlüsselnder String</param>
+        /// <returns>verschlüsselter String</returns>
+        public static byte[] Encode(string value)
+        {
+            var decryptor = new AesCryptoServiceProvider
+            {
+                Key = AesKey,
+                IV = AesIV
+            }.CreateEncryptor();
+
+            using (var memoryStream = new MemoryStream())
+            {
+                using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Write))
+                {
+                    using (var streamWriter = new StreamWriter(cryptoStream))
+                    {
+                        streamWriter.Write(value);
+                    }
+
+                    return memoryStream.ToArray();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Entschlüsselt den übergebenen verschlüsselte Byte-Array und liefert den originalen String zurück
+        /// </summary>
+        /// <param name="value">Byte-Array des zu Entschlüsseltem Strings</param>
+        /// <returns>originaler String</returns>
+        public static string Decode(byte[] value)
+        {
+            var encryptor = new AesCryptoServiceProvider
+            {
+                Key = AesKey,
+                IV = AesIV
+            }.CreateDecryptor();
+
+            using (var memoryStream = new MemoryStream(value))
+            {
+                using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Read))
+                {
+                    using (var streamReader = new StreamReader(cryptoStream))
+                    {
+                        return streamReader.ReadToEnd();
+                    }
+                }
+            }
+        }
+    }
+}
