@@ -70,7 +70,7 @@ namespace DRARERO.FileTransferService.Configuration
             get
             {
                 if (_downloadType != FleetboardAccountDownloadType.NotSpecified) return _downloadType;
-                return DownloadType = FleetboardAccountDownloadType.CardData + 3;
+                return DownloadType = FleetboardAccountDownloadType.Drivers + 3;
             }
             set { _downloadType = value;}
         }

@@ -42,7 +42,7 @@ namespace DRARERO.FileTransferService.Configuration
 
         public Proxy()
         {
-            Type = ProxyType.None;
+            Type = ProxyType.NoProxy;
             Address = "";
             Port = 0;
             User = "";

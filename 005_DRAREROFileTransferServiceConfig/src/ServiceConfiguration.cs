@@ -115,7 +115,7 @@ namespace DRARERO.FileTransferService.Configuration
         public ServiceConfiguration(string serviceName)
         {
             PollInterval = new TimeSpan(0,1,0);
-            FileReceiver = FileReceiverType.FleetBoard;
+            FileReceiver = FileReceiverType.Original;
             ArchivePath = GetServiceApplicationDataArchiveFolderPath(serviceName);
             WebService = new WebService();
             Proxy = new Proxy();

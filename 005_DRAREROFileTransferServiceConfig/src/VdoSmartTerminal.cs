@@ -5,10 +5,12 @@ using System.IO;
 using Newtonsoft.Json;
 using DRARERO.FileTransferService.Core.Enums;
 using System.Web;
+using Newtonsoft.Json.Linq;
+using Org.BouncyCastle.Bcpg.OpenPgp;
 
 namespace DRARERO.FileTransferService.Configuration
 {
-    public class DltngTerminal : Terminal
+    public class VdoSmartTerminal : Terminal
     {
         #region Properties
 
@@ -56,9 +58,107 @@ namespace DRARERO.FileTransferService.Configuration
                 KeyAsAes128EncodedBase64String = Convert.ToBase64String(Aes128.Encode(value));
             }
         }
+        public string DltKeyAsAes128EncodedBase64String; // internal
+
+        /// <summary>
+        /// The DLT key of the terminal: a JSON object holding the ASCII-armored PGP secret key
+        /// ("private_key"), its password ("pgp_password") and the symmetric key ("symmetric_key").
+        /// </summary>
+        public string DltKey
+        {
+            get
+            {
+                byte[] encodedBytes;
+                try
+                {
+                    encodedBytes = Convert.FromBase64String(DltKeyAsAes128EncodedBase64String);
+                }
+                catch (Exception)
+                {
+                    encodedBytes = null;
+                }
+
+                return encodedBytes != null ? Aes128.Decode(encodedBytes) : null;
+            }
+            set
+            {
+                DltKeyAsAes128EncodedBase64String = Convert.ToBase64String(Aes128.Encode(value));
+            }
+        }
         #endregion
 
-        public DltngTerminal() : base()
+        public static class DltKeyHelper
+        {
+            public static bool TryParse(string dltKey, ref string privateKey, ref string pgpPassword, ref string symmetricKey)
+            {
+                try
+                {
+                    var key = JObject.Parse(dltKey);
+                    privateKey = (string)key["private_key"];
+                    pgpPassword = (string)key["pgp_password"];
+                    symmetricKey = (string)key["symmetric_key"];
+                    return !string.IsNullOrEmpty(privateKey);
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Decrypts a PGP message with the secret key of the DLT key; the file name is the one
+        /// the literal data of the message carries.
+        /// </summary>
+        public bool TryDecryptFile(byte[] data, string pgpPassword, ref byte[] decryptedData, ref string fileName)
+        {
+            string privateKey = null, password = null, symmetricKey = null;
+            if (!DltKeyHelper.TryParse(DltKey, ref privateKey, ref password, ref symmetricKey))
+            {
+                return false;
+            }
+            try
+            {
+                PgpSecretKeyRingBundle secretKeys;
+                using (var keyStream = PgpUtilities.GetDecoderStream(new MemoryStream(System.Text.Encoding.ASCII.GetBytes(privateKey))))
+                {
+                    secretKeys = new PgpSecretKeyRingBundle(keyStream);
+                }
+                using (var dataStream = PgpUtilities.GetDecoderStream(new MemoryStream(data)))
+                {
+                    var factory = new PgpObjectFactory(dataStream);
+                    var pgpObject = factory.NextPgpObject();
+                    var encryptedDataList = pgpObject as PgpEncryptedDataList ?? (PgpEncryptedDataList)factory.NextPgpObject();
+                    foreach (PgpPublicKeyEncryptedData encryptedData in encryptedDataList.GetEncryptedDataObjects())
+                    {
+                        var secretKey = secretKeys.GetSecretKey(encryptedData.KeyId);
+                        if (secretKey == null)
+                        {
+                            continue;
+                        }
+                        var message = new PgpObjectFactory(encryptedData.GetDataStream(secretKey.ExtractPrivateKey((pgpPassword ?? "").ToCharArray()))).NextPgpObject();
+                        if (message is PgpCompressedData compressedData)
+                        {
+                            message = new PgpObjectFactory(compressedData.GetDataStream()).NextPgpObject();
+                        }
+                        var literalData = (PgpLiteralData)message;
+                        using (var output = new MemoryStream())
+                        {
+                            literalData.GetInputStream().CopyTo(output);
+                            decryptedData = output.ToArray();
+                        }
+                        fileName = literalData.FileName;
+                        return true;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+
+        public VdoSmartTerminal() : base()
         {
             Key = "";
             Port = 8888;

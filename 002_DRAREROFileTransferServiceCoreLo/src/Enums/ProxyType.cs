@@ -1,0 +1,9 @@
+namespace DRARERO.FileTransferService.Core.Enums
+{
+    public enum ProxyType
+    {
+        NoProxy,
+        WebbrowserProxy,
+        CustomProxy
+    }
+}
