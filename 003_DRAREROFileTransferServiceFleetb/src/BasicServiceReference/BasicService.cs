@@ -210,11 +210,11 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                         var localfileAccessTimeSever = Convert.ToDateTime(data.ServerTimestamp);
                         var localLocalDownloadType = localDownloadType;
                         switch (localLocalDownloadType) {
-                            case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeCard:
+                            case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers:
                                 bFile = Convert.FromBase64String(data.DriverCardData);
                                 localserverFileName = $"C_{localfileAccessTimeSever:yyyyMMdd}_{localfileAccessTimeSever:HHmm}_{data.DriverNameID}.DDD";
                                 break;
-                            case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeMassmemory:
+                            case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Vehicles:
                                 bFile = Convert.FromBase64String(data.MassMemoryData);
                                 localserverFileName = $"M_{localfileAccessTimeSever:yyyyMMdd}_{localfileAccessTimeSever:HHmm}_{data.VehicleID}.DDD";
                                 break;
@@ -224,7 +224,7 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                         serverFileName = localserverFileName;
                         downloadFile = bFile;
                     } else {
-                        if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeCard) {
+                        if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers) {
                             downloadTypeCardCount = itemOffset;
                         } else {
                             downloadTypeMassmemoryCount = itemOffset;
@@ -232,7 +232,7 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
 
                         filesDownloadFinished = Convert.ToInt32(response.GetDownloadDataResponse.resultSize) == Convert.ToInt32(response.GetDownloadDataResponse.offset);
                         if (filesDownloadFinished) {
-                            if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeCard) {
+                            if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers) {
                                 downloadTypeCardChecked = true;
                             } else {
                                 downloadTypeMassmemoryChecked = true;
@@ -314,11 +314,11 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
             fileName = "";
             itemOffset++;
             if (!downloadTypeCardChecked) {
-                downloadTypeCardChecked = downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeCard;
+                downloadTypeCardChecked = downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers;
             }
 
             if (!downloadTypeMassmemoryChecked) {
-                downloadTypeMassmemoryChecked = downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeMassmemory;
+                downloadTypeMassmemoryChecked = downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Vehicles;
             }
 
             _lastErrorMessage = "";
@@ -341,7 +341,7 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
         /// Returns the count of the found card- and massmemoryfiles
         /// </summary>
         public static int DownloadsCount(global::FileTransferService.Core.Enums.FleetboardAccountDownloadType downloadType) {
-            if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.DownloadTypeCard) {
+            if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers) {
                 return downloadTypeCardCount;
             }
 
