@@ -317,7 +317,7 @@ namespace DRARERO.FileTransferService.Monitor
 			{
 				// The mask has the same length as the stored password, e.g. "abc" shows as three
 				// mask characters. Only the display text changes, not the cell value.
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -464,7 +464,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -486,7 +486,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -557,13 +557,13 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "DownloadTypeUnbound")
 			{
-				// Any download type other than DriverCard or TachoG2 shows the combined label,
+				// Any download type other than Drivers or Vehicles shows the combined label,
 				// including values added to the enum later.
-				if (((FleetboardAccount)e.Row).DownloadType == FleetboardAccountDownloadType.DriverCard)
+				if (((FleetboardAccount)e.Row).DownloadType == FleetboardAccountDownloadType.Drivers)
 				{
 					e.Value = "Fahrerkarte";
 				}
-				else if (((FleetboardAccount)e.Row).DownloadType == FleetboardAccountDownloadType.TachoG2)
+				else if (((FleetboardAccount)e.Row).DownloadType == FleetboardAccountDownloadType.Vehicles)
 				{
 					e.Value = "Fahrzeugeinheit";
 				}
@@ -592,7 +592,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -600,7 +600,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -613,7 +613,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -644,7 +644,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 
@@ -680,7 +680,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			if (e.Column.FieldName == "Password" && e.Value != null)
 			{
-				e.DisplayText = new string(MainForm.SystemPasswordChar, e.Value.ToString().Length);
+				e.DisplayText = new string(this.SystemPasswordChar, e.Value.ToString().Length);
 			}
 		}
 	}

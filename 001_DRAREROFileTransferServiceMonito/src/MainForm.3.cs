@@ -244,7 +244,7 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			// Masks the OMNIplus ON password display the same way as the DltKey column, keeping
 			// the length and leaving the stored value unchanged.
-			if (e.Column.FieldName == "Password" && e.Value != null) e.DisplayText = new string(SystemPasswordChar, e.Value.ToString().Length);
+			if (e.Column.FieldName == "ClientSecret" && e.Value != null) e.DisplayText = new string(SystemPasswordChar, e.Value.ToString().Length);
 		}
 
 		private void AddPeltalorAccountSimpleButton_Click(object sender, EventArgs e)

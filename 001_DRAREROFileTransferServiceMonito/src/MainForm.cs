@@ -37,6 +37,9 @@ namespace DRARERO.FileTransferService.Monitor
         /// against DateTime.UtcNow.
         /// </summary>
         internal DateTime FileTransferServiceStatusUpdateWorkerNextUpdateTime = DateTime.MinValue;
+        private Thread FileTransferServiceStatusUpdateWorkerThread = new Thread(FileTransferServiceStatusUpdateWorker) { IsBackground = true };
+        private delegate void SetTextEditTextDelegate(TextEdit textEdit, string text);
+        private delegate void SetSimpleButtonEnabledDelegate(SimpleButton simpleButton, bool enabled);
 
         internal IWebProxy DefaultWebProxy = null;
 

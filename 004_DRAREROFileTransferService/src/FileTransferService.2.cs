@@ -24,6 +24,28 @@ namespace DRARERO.FileTransferService
 {
 	internal partial class FileTransferService : ServiceBase
 	{
+		private void ImportDrivingLicenseInspections()
+		{
+			if (FileTransferServiceWorkerThreadStop)
+			{
+				return;
+			}
+			try
+			{
+				foreach (var drivingLicenseInspectionAccount in ServiceConfiguration.DrivingLicenseInspectionAccounts)
+				{
+					if (FileTransferServiceWorkerThreadStop)
+					{
+						return;
+					}
+					ImportDrivingLicenseInspections(drivingLicenseInspectionAccount);
+				}
+			}
+			catch (Exception ex)
+			{
+				EventLog.WriteEntry(string.Format("Beim Import von ZA-ARC Führerscheinkontroll-Accounts ist ein unbekannter Fehler aufgetreten: {0}", ex), EventLogEntryType.Error);
+			}
+		}
 		private void ImportDrivingLicenseInspections(DrivingLicenseInspectionAccount drivingLicenseInspectionAccount)
 		{
 			if (FileTransferServiceWorkerThreadStop)
@@ -70,7 +92,7 @@ namespace DRARERO.FileTransferService
 						var transpondertuernummer = BytesToHexString(transpondertuernummerBytes);
 						var fileName = "RFID_" + licenseCheckInfoDateTime.ToString("yyyyMMdd") + "_" + licenseCheckInfoDateTime.ToString("HHmmss") + "_" + transpondertuernummer + ".CSV";
 						var fileData = Encoding.UTF8.GetBytes(transpondertuernummer + ";" + licenseCheckInfoDateTime.ToString("dd.MM.yyyy") + ";" + licenseCheckInfoDateTime.ToString("HH:mm:ss") + ";NFC-App\r\n");
-						if (drivingLicenseInspectionAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Fleetboard)
+						if (drivingLicenseInspectionAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
 						{
 							// The customer number is padded to four digits, so customer 7 gives
 							// "0007_RFID_...".
@@ -225,7 +247,7 @@ namespace DRARERO.FileTransferService
 								return;
 							}
 							var fileName = (string) file.fileName;
-							if (lostAndFoundAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Fleetboard)
+							if (lostAndFoundAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
 							{
 								fileName = string.Format("{0:0000}_{1}", lostAndFoundAccount.Customer.Value, fileName);
 							}

@@ -14,6 +14,7 @@ using DRARERO.FileTransferService.Configuration;
 using Newtonsoft.Json;
 using DRARERO.FileTransferService.Core.Enums;
 using ConfigurationManager = System.Configuration.ConfigurationManager;
+using ServiceConfiguration = DRARERO.FileTransferService.Configuration.ServiceConfiguration;
 using FileTransferWebServiceSoap = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.FileTransferWebServiceSoap;
 using FileTransferWebServiceSoapClient = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.FileTransferWebServiceSoapClient;
 using SessionToken = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.SessionToken;
@@ -100,7 +101,7 @@ namespace DRARERO.FileTransferService
 
                             string fileName = file.fileName;
 
-                            if (ubinamAccount.Customer != null && this.ServiceConfiguration.FileReceiver == FileReceiverType.FileSystem)
+                            if (ubinamAccount.Customer != null && this.ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                             {
                                 // The customer prefix is added only for file-share delivery. It is
                                 // padded to four digits, e.g. customer 42 with "A.DDD" gives
@@ -110,7 +111,7 @@ namespace DRARERO.FileTransferService
 
                             string fileNamePart;
                             byte[] fileDataPart;
-                            this.CreateContainerFile(this.SerialNumber, Environment.MachineName, this.GetNormalizedFileName(fileName), Convert.FromBase64String((string)file.fileData), out fileNamePart, out fileDataPart, ModuleNumberExternalRemoteDownloadApiImport, ubinamAccount.OrganizationalUnitName);
+                            this.CreateContainerFile(this.SerialNumber, Environment.MachineName, GetNormalizedFileName(fileName), Convert.FromBase64String((string)file.fileData), out fileNamePart, out fileDataPart, ModuleNumberExternalRemoteDownloadApiImport, ubinamAccount.OrganizationalUnitName);
 
                             string archiveFileName = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(this.ServiceName), fileNamePart);
                             int counter = 1;
@@ -220,7 +221,7 @@ namespace DRARERO.FileTransferService
             {
                 this.EventLog.WriteEntry("Im Archiv ist / sind " + zacFileFullPathList.Length.ToString(CultureInfo.InvariantCulture) + " Datei(en) zur Übertragung auf den Server vorhanden.", EventLogEntryType.Information);
 
-                if (this.ServiceConfiguration.FileReceiver == FileReceiverType.FileSystem)
+                if (this.ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                 {
                     foreach (string zacFileFullPath in zacFileFullPathList)
                     {
@@ -267,7 +268,7 @@ namespace DRARERO.FileTransferService
                     }
                 }
 
-                if (this.ServiceConfiguration.FileReceiver == FileReceiverType.WebService)
+                if (this.ServiceConfiguration.FileReceiver == FileReceiverType.Web)
                 {
                     using (FileTransferWebServiceSoapClient fileTransferWebServiceSoapClient = this.GetConfiguredFileTransferWebServiceSoapClient())
                     {

@@ -76,7 +76,7 @@ namespace DRARERO.FileTransferService
 							// The customer prefix applies only in auto-import mode. The number is
 							// padded to four digits, so customer 42 and "C_X.DDD" give
 							// "0042_C_X.DDD". Numbers above 9999 keep all their digits.
-							if (ftpServer.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.DrareroAutoImportDirectory))
+							if (ftpServer.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.Original))
 							{
 								fileName = string.Format("{0:0000}_{1}", ftpServer.Customer.Value, fileName);
 							}
@@ -218,7 +218,7 @@ namespace DRARERO.FileTransferService
 						else
 						{
 							var fileName = remoteFile.FileName;
-							if (sftpServer.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.DrareroAutoImportDirectory))
+							if (sftpServer.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.Original))
 							{
 								fileName = string.Format("{0:0000}_{1}", sftpServer.Customer.Value, fileName);
 							}
@@ -413,7 +413,7 @@ namespace DRARERO.FileTransferService
 									fileName = remoteFile.FileName;
 								}
 								
-								if (terminal.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.DrareroAutoImportDirectory))
+								if (terminal.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.Original))
 								{
 									fileName = string.Format("{0:0000}_{1}", terminal.Customer.Value, fileName);
 								}
@@ -527,7 +527,7 @@ namespace DRARERO.FileTransferService
 				// In auto-import mode, a watched folder equal to the archive path is skipped.
 				// Otherwise files taken from it would be wrapped and put back into the same
 				// folder, then picked up again on every pass.
-				if ((ServiceConfiguration.FileReceiver == FileReceiverType.DrareroAutoImportDirectory) && FolderEquals(ServiceConfiguration.ArchivePath, folder.Path))
+				if ((ServiceConfiguration.FileReceiver == FileReceiverType.Original) && FolderEquals(ServiceConfiguration.ArchivePath, folder.Path))
 				{
 					EventLog.WriteEntry(string.Format("Das Verzeichnis \"{0}\" wird übersprungen da es sich um das Autoimport-Verzeichnis von ZA-ARC handelt und ein zirkulärer Verweis besteht.", folder.Path),
 						System.Diagnostics.EventLogEntryType.Warning);
@@ -584,7 +584,7 @@ namespace DRARERO.FileTransferService
 						}
 			
 						var fileName = Path.GetFileName(importFile);
-						if (folder.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.DrareroAutoImportDirectory))
+						if (folder.Customer.HasValue && (ServiceConfiguration.FileReceiver == FileReceiverType.Original))
 						{
 							fileName = string.Format("{0:0000}_{1}", folder.Customer.Value, fileName);
 						}
@@ -643,13 +643,13 @@ namespace DRARERO.FileTransferService
 		}
 
 		/// <summary>
-		/// Compares two paths after resolving them to full paths and trimming trailing backslashes,
+		/// Compares two paths after resolving them to full paths and trimming trailing separators,
 		/// ignoring case. "D:\Archiv\" and "d:\archiv" are therefore equal. Relative paths resolve
 		/// against the current directory. An invalid path throws to the caller's catch.
 		/// </summary>
 		private static bool FolderEquals(string folder1, string folder2)
 		{
-			return string.Compare(Path.GetFullPath(folder1).TrimEnd(new char[] {'\\'}), Path.GetFullPath(folder2).TrimEnd(new char[] {'\\'}), StringComparison.InvariantCultureIgnoreCase) == 0;
+			return string.Compare(Path.GetFullPath(folder1).TrimEnd(new char[] {'\\', Path.DirectorySeparatorChar}), Path.GetFullPath(folder2).TrimEnd(new char[] {'\\', Path.DirectorySeparatorChar}), StringComparison.InvariantCultureIgnoreCase) == 0;
 		}
 
 		#endregion

@@ -28,6 +28,7 @@ using DRARERO.FileTransferService.FleetboardHelper;
 using DRARERO.FileTransferService.DrivingLicenseCheckServiceReference;
 using DRARERO.FileTransferService.WebServiceHelper;
 using DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference;
+using ServiceConfiguration = DRARERO.FileTransferService.Configuration.ServiceConfiguration;
 
 namespace DRARERO.FileTransferService
 {
@@ -80,12 +81,12 @@ namespace DRARERO.FileTransferService
                     flag = false;
                     DateTime dateTime1 = DateTime.MinValue;
                     FleetboardAccountDownloadType accountDownloadType2 = accountDownloadType1;
-                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.CardData)
+                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.Drivers)
                     {
                       dateTime1 = fleetboardAccount.LastCardDataAccess;
                       flag = true;
                     }
-                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.MassData)
+                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.Vehicles)
                     {
                       dateTime1 = fleetboardAccount.LastMassDataAccess;
                       flag = true;
@@ -98,7 +99,7 @@ namespace DRARERO.FileTransferService
                       // DownloadNext returns null once nothing is left for this type. It fills utc
                       // and str with the timestamp and name of the file it returns, so both are
                       // read only after a non-null result.
-                      while ((buffer = FleetboardService.DownloadNext(accountDownloadType2, dateTime1, ref utc, ref str)) != null)
+                      while ((buffer = FleetboardService.DownloadNext(accountDownloadType2, dateTime1, out utc, out str)) != null)
                       {
                         // A stop request returns from inside the try, so the finally block still
                         // closes the download session. The configuration save below is skipped for
@@ -107,7 +108,7 @@ namespace DRARERO.FileTransferService
                           return;
                         if (buffer != null && str != "")
                         {
-                          if (fleetboardAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Volvo)
+                          if (fleetboardAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                             str = string.Format("{0:0000}_{1}", fleetboardAccount.Customer.Value, str);
                           DateTime dateTime2 = utc;
                           string containerFileName;
@@ -136,7 +137,7 @@ namespace DRARERO.FileTransferService
                           // The progress timestamp for a type moves only after its file has been
                           // written. A failed write continues with the next file and leaves the
                           // timestamp as it was for that file.
-                          if (accountDownloadType1 == FleetboardAccountDownloadType.CardData)
+                          if (accountDownloadType1 == FleetboardAccountDownloadType.Drivers)
                             fleetboardAccount.LastCardDataAccess = dateTime2;
                           else
                             fleetboardAccount.LastMassDataAccess = dateTime2;
@@ -310,7 +311,7 @@ namespace DRARERO.FileTransferService
 
     private FsCheckSvcSoapClient GetConfiguredFsCheckSvcSoapClient()
     {
-      EndpointAddress remoteAddress = new EndpointAddress("https://fscheck.tachoeasy.com/FsCheck/FsCheckSvc.asmx");
+      EndpointAddress remoteAddress = new EndpointAddress(System.Configuration.ConfigurationManager.AppSettings["FsCheckSvcUrl"] ?? "https://fscheck.tachoeasy.com/FsCheck/FsCheckSvc.asmx");
       BasicHttpBinding basicHttpBinding = new BasicHttpBinding()
       {
         Name = "FsCheckSvcSoap",
@@ -355,7 +356,7 @@ namespace DRARERO.FileTransferService
       // last therefore decides the proxy for every later request in the service.
       switch (ServiceConfiguration.Proxy.Type)
       {
-        case ProxyType.Auto:
+        case ProxyType.WebbrowserProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
           IWebProxy defaultWebProxy1 = DefaultWebProxy;
           // In Auto mode the proxy is authenticated with the credentials of the account the
@@ -363,7 +364,7 @@ namespace DRARERO.FileTransferService
           defaultWebProxy1.Credentials = CredentialCache.DefaultCredentials;
           WebRequest.DefaultWebProxy = defaultWebProxy1;
           break;
-        case ProxyType.Manual:
+        case ProxyType.CustomProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
           WebProxy webProxy1 = new WebProxy(ServiceConfiguration.Proxy.Address, (int)ServiceConfiguration.Proxy.Port);
           // Credentials are attached only when a user or a password is configured. Otherwise the
@@ -426,13 +427,13 @@ namespace DRARERO.FileTransferService
         basicHttpBinding.Security.Mode = BasicHttpSecurityMode.Transport;
       switch (ServiceConfiguration.Proxy.Type)
       {
-        case ProxyType.Auto:
+        case ProxyType.WebbrowserProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
           IWebProxy defaultWebProxy1 = DefaultWebProxy;
           defaultWebProxy1.Credentials = CredentialCache.DefaultCredentials;
           WebRequest.DefaultWebProxy = defaultWebProxy1;
           break;
-        case ProxyType.Manual:
+        case ProxyType.CustomProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
           WebProxy webProxy1 = new WebProxy(ServiceConfiguration.Proxy.Address, (int)ServiceConfiguration.Proxy.Port);
           if (!string.IsNullOrEmpty(ServiceConfiguration.Proxy.User) || !string.IsNullOrEmpty(ServiceConfiguration.Proxy.Password))

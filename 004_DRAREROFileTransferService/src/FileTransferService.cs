@@ -104,7 +104,8 @@ namespace DRARERO.FileTransferService
             LoadServiceConfiguration();
             if (ServiceConfiguration == null)
             {
-                ServiceConfiguration.TryCreateConfiguration(ServiceName);
+                if (ServiceConfiguration.TryCreateConfiguration(ServiceName))
+                    LoadServiceConfiguration();
             }
             if (ServiceConfiguration == null)
             {
@@ -288,7 +289,7 @@ namespace DRARERO.FileTransferService
                         // This runs in the same try as the driver-card request. If that request or
                         // its parsing throws, tachoDownloads stays null and no vehicle files are
                         // processed for this account in this round.
-                        tachoDownloads = client.GetTacho(customerName, username, password, "vdepot", "all", DCDCardStatus.NewData);
+                        tachoDownloads = client.GetTacho(customerName, username, password, "vdepot", "all", DCDCardStatus.New);
                     }
                     catch (Exception ex)
                     {
@@ -320,7 +321,7 @@ namespace DRARERO.FileTransferService
                         // The customer prefix is added only when a customer number is set and the
                         // receiver is DRARERO. The format 0000 pads 42 to "0042" and leaves 12345
                         // as "12345".
-                        if (peltalorAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.DRARERO)
+                        if (peltalorAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                         {
                             destinationFileName = $@"{peltalorAccount.Customer.Value:0000}_{destinationFileName}";
                         }
@@ -375,7 +376,7 @@ namespace DRARERO.FileTransferService
                         // Vehicle files get the prefix "M_" where driver cards get "C_". Spaces in
                         // the registration become underscores, so "AB 123" gives "AB_123".
                         destinationFileName = $@"M_{fileTimestamp:yyyyMMdd}_{fileTimestamp:HHmm}_{tachoDownload.VehicleRegistration.Replace(" ", "_")}_{tachoDownload.VehicleIdentification}.DDD";
-                        if (peltalorAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.DRARERO)
+                        if (peltalorAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                         {
                             destinationFileName = $@"{peltalorAccount.Customer.Value:0000}_{destinationFileName}";
                         }

@@ -135,7 +135,7 @@ namespace DRARERO.FileTransferService.Configuration
                 sftpClient.Connect();
                 using (var outputStream = new MemoryStream())
                 {
-                    sftpClient.DownloadFile(Directory + "/" + file.FileName, outputStream);
+                    sftpClient.DownloadFile((string.IsNullOrEmpty(Directory) ? "" : Directory + "/") + file.FileName, outputStream);
                     return outputStream.ToArray();
                 }
             }
@@ -151,7 +151,7 @@ namespace DRARERO.FileTransferService.Configuration
             using (var sftpClient = new SftpClient(Address, Port, User, Password))
             {
                 sftpClient.Connect();
-                sftpClient.DeleteFile(Directory + "/" + file.FileName);
+                sftpClient.DeleteFile((string.IsNullOrEmpty(Directory) ? "" : Directory + "/") + file.FileName);
             }
         }
         #endregion

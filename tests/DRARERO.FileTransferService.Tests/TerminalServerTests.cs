@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using DRARERO.FileTransferService.Configuration;
+using ICSharpCode.SharpZipLib.Zip;
+using Xunit;
+
+namespace DRARERO.FileTransferService.Tests
+{
+    /// <summary>
+    /// S3, S4, S5, S8, S9 against the real FTP and SFTP servers (stubs/ftp, stubs/sftp) and the terminal
+    /// stand-ins (stubs/terminals), each started on a free loopback port and stopped after the test.
+    /// </summary>
+    public class TerminalServerTests : IDisposable
+    {
+        private const string Mac = "00:14:2d:12:34:56";
+        private readonly List<Process> _processes = new List<Process>();
+        private readonly string _temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fts-terminal-" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly string _source;
+
+        public TerminalServerTests()
+        {
+            _source = Directory.CreateDirectory(Path.Combine(_temp, "source")).FullName;
+        }
+
+        public void Dispose()
+        {
+            foreach (var process in _processes)
+            {
+                process.Kill();
+                process.WaitForExit();
+            }
+            Directory.Delete(_temp, true);
+        }
+
+        // S3: serial number from the /ISAPI/Network page, files over FTP.
+        [Fact]
+        public void DtcoTerminalFilesBecomeContainers()
+        {
+            var data = Write("C_20240501_1000_DTCO.DDD", 300);
+            var ftpPort = Start("ftp/start.sh", "dtco", "secret", _source);
+            var httpPort = Start("terminals/dtco.py", "dtco", "secret", Mac);
+            using (var h = new ServiceHarness(c => c.DtcoTerminals.Add(new DtcoTerminal { Name = "DTCO", Address = "127.0.0.1", Port = ftpPort, HttpPort = httpPort, User = "dtco", Password = "secret" })))
+            {
+                h.Call("ImportTerminalFiles");
+
+                AssertContainer(h, "C_20240501_1000_DTCO", data, "Computername=DTCO\r\n", "ModulNumber=3301\r\n");
+                Assert.Empty(Directory.GetFiles(_source));
+            }
+        }
+
+        // S4: the TCP protocol, files of more than one block, archived at the terminal, time set.
+        [Fact]
+        public void IndoorTerminalFilesBecomeContainersAndAreArchivedThere()
+        {
+            var data = Write("M_20240502_1100_INDOOR.DDD", 600);
+            var port = Start("terminals/indoor.py", _source, Mac);
+            using (var h = new ServiceHarness(c => c.IndoorTerminals.Add(new IndoorTerminal { Name = "Indoor", Address = "127.0.0.1", Port = port })))
+            {
+                h.Call("ImportTerminalFiles");
+
+                AssertContainer(h, "M_20240502_1100_INDOOR", data, "Computername=Indoor\r\n");
+                Assert.Empty(Directory.GetFiles(_source));
+                Assert.Equal(data, File.ReadAllBytes(Path.Combine(_source, "archive", "M_20240502_1100_INDOOR.DDD")));
+                Assert.DoesNotContain(h.LogMessages(), m => m.Contains("Fehler"));
+            }
+        }
+
+        // S5: PGP messages decrypted with the terminal's DLT key.
+        [Fact]
+        public void VdoSmartTerminalFilesAreDecryptedIntoContainers()
+        {
+            var data = Write("C_20240503_1200_VDO.DDD", 100);
+            var port = Start("terminals/vdosmart.py", _source, Path.Combine(_temp, "vdo"), Mac);
+            var dltKey = File.ReadAllText(Path.Combine(_temp, "vdo", "dltkey.json"));
+            using (var h = new ServiceHarness(c => c.VdoSmartTerminals.Add(new VdoSmartTerminal { Name = "VDO", Address = "127.0.0.1", Port = port, DltKey = dltKey })))
+            {
+                h.Call("ImportTerminalFiles");
+
+                AssertContainer(h, "C_20240503_1200_VDO", data, "Computername=VDO\r\n");
+                Assert.Empty(Directory.GetFiles(_source));
+            }
+        }
+
+        // S8
+        [Fact]
+        public void FtpServerFilesBecomeContainers()
+        {
+            Directory.CreateDirectory(Path.Combine(_source, "upload"));
+            var data = Write("upload/M_20240504_1300_FTP.DDD", 200);
+            var port = Start("ftp/start.sh", "fts", "secret", _source);
+            using (var h = new ServiceHarness(c => c.FtpServers.Add(new FtpServer { Name = "FTP", Address = "127.0.0.1", Port = port, Directory = "upload", User = "fts", Password = "secret" })))
+            {
+                h.Call("ImportFtpServerFiles");
+
+                AssertContainer(h, "M_20240504_1300_FTP", data, "ModulNumber=3302\r\n");
+                Assert.Empty(Directory.GetFiles(Path.Combine(_source, "upload")));
+            }
+        }
+
+        // S9: no directory set, so the user's home directory is read.
+        [Fact]
+        public void SftpServerFilesBecomeContainers()
+        {
+            var data = Write("C_20240505_1400_SFTP.DDD", 200);
+            var port = Start("sftp/start.sh", "ftssftp", "secret", _source);
+            using (var h = new ServiceHarness(c => c.SftpServers.Add(new SftpServer { Name = "SFTP", Address = "127.0.0.1", Port = port, User = "ftssftp", Password = "secret" })))
+            {
+                h.Call("ImportSftpServerFiles");
+
+                AssertContainer(h, "C_20240505_1400_SFTP", data, "ModulNumber=3302\r\n");
+                Assert.Empty(Directory.GetFiles(_source));
+            }
+        }
+
+        [Fact]
+        public void EmptyFileIsReportedAndLeftAtTheSource()
+        {
+            Write("C_20240501_1000_EMPTY.DDD", 0);
+            var port = Start("ftp/start.sh", "fts", "secret", _source);
+            using (var h = new ServiceHarness(c => c.FtpServers.Add(new FtpServer { Name = "FTP", Address = "127.0.0.1", Port = port, User = "fts", Password = "secret" })))
+            {
+                h.Call("ImportFtpServerFiles");
+
+                Assert.Empty(Directory.GetFiles(h.ArchiveFolder));
+                Assert.Single(Directory.GetFiles(_source));
+                Assert.Contains(h.LogMessages(), m => m.Contains("\"C_20240501_1000_EMPTY.DDD\"") && m.Contains("Die Datei ist leer"));
+            }
+        }
+
+        [Fact]
+        public void TerminalThatCannotBeOpenedIsLoggedAndClosed()
+        {
+            using (var h = new ServiceHarness(c => c.IndoorTerminals.Add(new IndoorTerminal { Name = "Indoor", Address = "127.0.0.1", Port = FreePort() })))
+            {
+                h.Call("ImportTerminalFiles");
+
+                var messages = h.LogMessages();
+                Assert.Contains("Fehler beim Abruf des Terminals \"Indoor\" (\"127.0.0.1\"):\nDie Verbindung konnte nicht geöffnet werden.", messages);
+                // Close still runs: shutting down a socket that never connected fails and is logged.
+                Assert.Contains("Fehler beim Abruf des Terminals \"Indoor\" (\"127.0.0.1\"):\nDie Verbindung konnte nicht geschlossen werden.", messages);
+                Assert.Equal(2, messages.Length);
+            }
+        }
+
+        [Fact]
+        public void DltKeyThatDoesNotParseOrDoesNotDecryptLeavesTheFile()
+        {
+            Write("C_20240503_1200_VDO.DDD", 100);
+            var port = Start("terminals/vdosmart.py", _source, Path.Combine(_temp, "vdo"), Mac);
+            var terminal = new VdoSmartTerminal { Name = "VDO", Address = "127.0.0.1", Port = port, DltKey = "kein Schlüssel" };
+            using (var h = new ServiceHarness(c => c.VdoSmartTerminals.Add(terminal)))
+            {
+                h.Call("ImportTerminalFiles");
+                terminal.DltKey = VdoSmartTerminalTests.CreateDltKey("anderer", out _);
+                h.Call("ImportTerminalFiles");
+
+                Assert.Empty(Directory.GetFiles(h.ArchiveFolder));
+                Assert.Single(Directory.GetFiles(_source));
+                var messages = h.LogMessages();
+                Assert.Contains(messages, m => m.Contains("Der angegebene DltKey kann nicht gelesen werden."));
+                Assert.Contains(messages, m => m.Contains("Das angegebene PGP-Schlüsselpaar kann nicht zur Entschlüsselung genutzt werden."));
+            }
+        }
+
+        private byte[] Write(string name, int length)
+        {
+            var data = Enumerable.Range(0, length).Select(i => (byte)(i * 7)).ToArray();
+            File.WriteAllBytes(Path.Combine(_source, name), data);
+            return data;
+        }
+
+        private static void AssertContainer(ServiceHarness h, string name, byte[] data, params string[] tableOfContents)
+        {
+            Assert.Equal(new[] { name + ".ZAC" }, Directory.GetFiles(h.ArchiveFolder).Select(Path.GetFileName).ToArray());
+            using (var zip = new ZipFile(Path.Combine(h.ArchiveFolder, name + ".ZAC")) { Password = "<container-password>" })
+            {
+                var content = new MemoryStream();
+                zip.GetInputStream(zip.GetEntry(name + ".DDD")).CopyTo(content);
+                Assert.Equal(data, content.ToArray());
+                var toc = new StreamReader(zip.GetInputStream(zip.GetEntry("Table of Contents"))).ReadToEnd();
+                Assert.All(tableOfContents, line => Assert.Contains(line, toc));
+            }
+        }
+
+        private static ushort FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return (ushort)port;
+        }
+
+        /// <summary>Starts stubs/SCRIPT PORT ARGS... and waits until it accepts connections on PORT.</summary>
+        private ushort Start(string script, params string[] args)
+        {
+            var port = FreePort();
+            var stubs = Path.GetDirectoryName(typeof(TerminalServerTests).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(stubs, "stubs", "terminals")))
+            {
+                stubs = Path.GetDirectoryName(stubs);
+            }
+            var arguments = string.Join(" ", new[] { Path.Combine(stubs, "stubs", script), port.ToString() }.Concat(args).Select(a => "\"" + a + "\""));
+            var process = Process.Start(new ProcessStartInfo(script.EndsWith(".py") ? "python3" : "bash", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            _processes.Add(process);
+            var output = new StringBuilder();
+            process.OutputDataReceived += (s, e) => output.AppendLine(e.Data);
+            process.ErrorDataReceived += (s, e) => output.AppendLine(e.Data);
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            for (var i = 0; i < 300; i++)
+            {
+                Assert.False(process.HasExited, script + " ended: " + output);
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                    {
+                        return port;
+                    }
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            throw new TimeoutException(script + " does not listen: " + output);
+        }
+    }
+}
