@@ -50,7 +50,7 @@ namespace DRARERO.FileTransferService.Monitor
             this.ArchivePathTextEdit = new TextEdit();
             this.ArchivePathLabelControl = AddEditor(this.DrareroSettingsGroupControl, "Archivpfad:", this.ArchivePathTextEdit, 25);
             this.ArchivePathTextEdit.Width = 240;
-            this.ArchivePathBrowseSimpleButton = new SimpleButton { Text = "Durchsuchen...", Location = new Point(450, 23), Width = 100 };
+            this.ArchivePathBrowseSimpleButton = new SimpleButton { Text = "Durchsuchen...", Location = new Point(465, 23), Width = 90 };
             this.ArchivePathBrowseSimpleButton.Click += this.ArchivePathBrowseSimpleButton_Click;
             this.DrareroSettingsGroupControl.Controls.Add(this.ArchivePathBrowseSimpleButton);
 
@@ -155,7 +155,7 @@ namespace DRARERO.FileTransferService.Monitor
             this.TachoEasyAccountsGridView.FocusedRowChanged += this.TachoEasyAccountsGridView_FocusedRowChanged;
             this.TachoEasyAccountsGridView.CustomColumnDisplayText += this.TachoEasyAccountsGridView_CustomColumnDisplayText;
 
-            this.DrivingLicenseInspectionAccountsXtraTabPage = CreateListTabPage("ZA-ARC Führerscheinkontrolle", typeof(DrivingLicenseInspectionAccount),
+            this.DrivingLicenseInspectionAccountsXtraTabPage = CreateListTabPage("Führerscheinkontrolle", typeof(DrivingLicenseInspectionAccount),
                 this.DrivingLicenseInspectionAccountsGridControl = new GridControl(), this.DrivingLicenseInspectionAccountsGridView = new GridView(), this.DrivingLicenseInspectionAccountsBindingSource = new BindingSource(this.components),
                 this.AddDrivingLicenseInspectionAccountSimpleButton = new SimpleButton(), this.AddDrivingLicenseInspectionAccountSimpleButton_Click, this.RemoveDrivingLicenseInspectionAccountSimpleButton = new SimpleButton(), this.RemoveDrivingLicenseInspectionAccountSimpleButton_Click,
                 this.colUser1 = Column("User", "Benutzer"), this.colPassword1 = Column("Password", "Passwort"), this.colCustomer1 = Column("Customer", "Kunde"), this.colOrganizationalUnitName1 = Column("OrganizationalUnitName", "Organisationseinheit"));

@@ -178,10 +178,15 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl
     {
+        /// <summary>True puts the tab headers in rows stretched to the control's width, so each header stays in view.</summary>
         public DefaultBoolean MultiLine
         {
             get { return Multiline ? DefaultBoolean.True : DefaultBoolean.False; }
-            set { Multiline = value == DefaultBoolean.True; }
+            set
+            {
+                Multiline = value == DefaultBoolean.True;
+                SizeMode = Multiline ? TabSizeMode.FillToRight : TabSizeMode.Normal;
+            }
         }
     }
 

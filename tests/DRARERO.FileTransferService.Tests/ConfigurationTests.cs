@@ -114,6 +114,8 @@ namespace DRARERO.FileTransferService.Tests
             Assert.NotNull(loaded);
             Assert.Equal(FileReceiverType.Original, loaded.FileReceiver);
             Assert.Equal(ProxyType.NoProxy, loaded.Proxy.Type);
+            Assert.Equal("", loaded.WebService.Password);
+            Assert.Equal("", loaded.Proxy.Password);
             Assert.Equal(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(_serviceName), loaded.ArchivePath);
             Assert.Empty(loaded.Folders);
         }
