@@ -6,8 +6,6 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using DRARERO.FileTransferService.Configuration;
 using Xunit;
@@ -101,15 +99,7 @@ namespace DRARERO.FileTransferService.Tests
         /// </summary>
         private static void Run(string standIn, string flag, string settings, Action body)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
-            listener.Stop();
-            var root = Path.GetDirectoryName(typeof(RestSourceTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(root, "stubs", "servers")))
-            {
-                root = Path.GetDirectoryName(root);
-            }
+            var port = ServiceHarness.FreePort();
             var server = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fts-rest-" + Guid.NewGuid().ToString("N"))).FullName;
             var omnipluson = standIn == "omnipluson.py";
             Write(Path.Combine(server, omnipluson ? "drivers" : ""), "C_20240501_1000_A.DDD", new DateTime(2024, 5, 1, 10, 0, 0));
@@ -123,7 +113,7 @@ namespace DRARERO.FileTransferService.Tests
                 appSettings.Add(setting.Split('=')[0], $"http://127.0.0.1:{port}{setting.Split('=').ElementAtOrDefault(1)}");
             }
             var account = standIn == "manrio.py" ? IntegrationID : "user secret";
-            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(root, "stubs", "servers", standIn)}\" {port} \"{server}\" {account} {flag}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(ServiceHarness.StubsFolder(), "servers", standIn)}\" {port} \"{server}\" {account} {flag}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (var process = Process.Start(start))
             {
                 try

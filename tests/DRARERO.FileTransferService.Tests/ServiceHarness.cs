@@ -4,6 +4,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using DRARERO.FileTransferService.Configuration;
 
@@ -31,6 +33,27 @@ namespace DRARERO.FileTransferService.Tests
             Directory.CreateDirectory(ArchiveFolder);
             Service.ServiceConfiguration = new ServiceConfiguration(Name);
             configure?.Invoke(Service.ServiceConfiguration);
+        }
+
+        /// <summary>A TCP port that is free on the loopback address.</summary>
+        internal static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>The checkout's stubs/ folder, found above the test assembly.</summary>
+        internal static string StubsFolder()
+        {
+            var folder = Path.GetDirectoryName(typeof(ServiceHarness).Assembly.Location);
+            while (!Directory.Exists(Path.Combine(folder, "stubs")))
+            {
+                folder = Path.GetDirectoryName(folder);
+            }
+            return Path.Combine(folder, "stubs");
         }
 
         internal string Name => Service.ServiceName;

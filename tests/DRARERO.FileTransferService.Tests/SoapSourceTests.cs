@@ -6,8 +6,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using DRARERO.FileTransferService.Configuration;
 using DRARERO.FileTransferService.Core.Enums;
@@ -154,21 +152,13 @@ namespace DRARERO.FileTransferService.Tests
         /// </summary>
         private static void Run(string standIn, string account, Action<string, int> body)
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint) listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = ServiceHarness.FreePort();
             var bin = Path.GetDirectoryName(typeof(SoapSourceTests).Assembly.Location);
-            var stubs = bin;
-            while (!Directory.Exists(Path.Combine(stubs, "stubs", "servers")))
-            {
-                stubs = Path.GetDirectoryName(stubs);
-            }
             var folder = Path.Combine(Path.GetTempPath(), "fts-soap-" + Guid.NewGuid().ToString("N"));
             var server = Directory.CreateDirectory(Path.Combine(folder, "server")).FullName;
             var config = Path.Combine(folder, "service.config");
             File.WriteAllText(config, Regex.Replace(File.ReadAllText(Path.Combine(bin, "DRARERO.FileTransferService.exe.config")), @"127\.0\.0\.1:\d+", "127.0.0.1:" + port));
-            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(stubs, "stubs", "servers", standIn)}\" {port} \"{server}\" {account}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(ServiceHarness.StubsFolder(), "servers", standIn)}\" {port} \"{server}\" {account}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             var domain = AppDomain.CreateDomain(standIn, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
             using (var process = Process.Start(start))
             {

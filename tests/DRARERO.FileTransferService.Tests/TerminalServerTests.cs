@@ -137,7 +137,7 @@ namespace DRARERO.FileTransferService.Tests
         [Fact]
         public void TerminalThatCannotBeOpenedIsLoggedAndClosed()
         {
-            using (var h = new ServiceHarness(c => c.IndoorTerminals.Add(new IndoorTerminal { Name = "Indoor", Address = "127.0.0.1", Port = FreePort() })))
+            using (var h = new ServiceHarness(c => c.IndoorTerminals.Add(new IndoorTerminal { Name = "Indoor", Address = "127.0.0.1", Port = (ushort)ServiceHarness.FreePort() })))
             {
                 h.Call("ImportTerminalFiles");
 
@@ -189,25 +189,11 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        private static ushort FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return (ushort)port;
-        }
-
         /// <summary>Starts stubs/SCRIPT PORT ARGS... and waits until it accepts connections on PORT.</summary>
         private ushort Start(string script, params string[] args)
         {
-            var port = FreePort();
-            var stubs = Path.GetDirectoryName(typeof(TerminalServerTests).Assembly.Location);
-            while (!Directory.Exists(Path.Combine(stubs, "stubs", "terminals")))
-            {
-                stubs = Path.GetDirectoryName(stubs);
-            }
-            var arguments = string.Join(" ", new[] { Path.Combine(stubs, "stubs", script), port.ToString() }.Concat(args).Select(a => "\"" + a + "\""));
+            var port = (ushort)ServiceHarness.FreePort();
+            var arguments = string.Join(" ", new[] { Path.Combine(ServiceHarness.StubsFolder(), script), port.ToString() }.Concat(args).Select(a => "\"" + a + "\""));
             var process = Process.Start(new ProcessStartInfo(script.EndsWith(".py") ? "python3" : "bash", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
             _processes.Add(process);
             var output = new StringBuilder();
