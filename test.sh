@@ -4,7 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build DRARERO.FileTransferService.slnx -nologo -v q
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner=$(ls "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 set +e
 xvfb-run -a mono "$runner" tests/DRARERO.FileTransferService.Tests/bin/Debug/net48/DRARERO.FileTransferService.Tests.dll -noappdomain -parallel none | tee /tmp/xunit.out
 status=${PIPESTATUS[0]}
