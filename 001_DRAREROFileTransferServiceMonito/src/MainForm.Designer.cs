@@ -23,6 +23,9 @@ namespace DRARERO.FileTransferService.Monitor
             this.components = new Container();
             this.FileTransferServiceController = new ServiceController { ServiceName = "DRARERO-FTS" };
             this.TrayNotifyIcon = new NotifyIcon(this.components) { Icon = SystemIcons.Application, Text = "DRARERO File Transfer Service", Visible = true };
+            // Mono's NotifyIcon(IContainer) does not add itself to the container; added here, the tray
+            // icon is disposed with the form and not left to a finalizer that spins once the display is gone.
+            this.components.Add(this.TrayNotifyIcon);
             this.TrayNotifyIcon.Click += this.TrayNotifyIcon_Click;
             this.ArchivePathFolderBrowserDialog = new FolderBrowserDialog();
             this.FleetboardAccountDownloadTypeComboBox = new RepositoryItemComboBox();

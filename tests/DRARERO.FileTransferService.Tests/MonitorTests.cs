@@ -222,8 +222,10 @@ namespace DRARERO.FileTransferService.Tests
         [Fact]
         public void M6_MinimiseOrDeclinedCloseHidesToTrayAndTrayClickShows()
         {
+            bool trayIconDisposed = false;
             OnForm(form =>
             {
+                Field<NotifyIcon>(form, "TrayNotifyIcon").Disposed += (sender, e) => trayIconDisposed = true;
                 form.WindowState = FormWindowState.Minimized;
                 Click(form, "MainForm_Resize");
                 Assert.False(form.Visible);
@@ -235,6 +237,8 @@ namespace DRARERO.FileTransferService.Tests
                 Assert.True(closing.Cancel);
                 Assert.False(form.Visible);
             }, DialogResult.No);
+            // The tray icon goes with the form, not later from a finalizer that would spin without the display.
+            Assert.True(trayIconDisposed);
         }
 
         [Fact]
