@@ -3,7 +3,6 @@
 // xunit (-noappdomain) does not load from the service's config: each test adds them to the one Mono caches.
 using System;
 using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -113,13 +112,10 @@ namespace DRARERO.FileTransferService.Tests
                 appSettings.Add(setting.Split('=')[0], $"http://127.0.0.1:{port}{setting.Split('=').ElementAtOrDefault(1)}");
             }
             var account = standIn == "manrio.py" ? IntegrationID : "user secret";
-            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(ServiceHarness.StubsFolder(), "servers", standIn)}\" {port} \"{server}\" {account} {flag}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (var process = Process.Start(start))
+            using (var process = ServiceHarness.StartStandIn("servers/" + standIn, port, $"{server} {account} {flag}".Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
             {
                 try
                 {
-                    process.BeginErrorReadLine();
-                    Assert.StartsWith("listening", process.StandardOutput.ReadLine());
                     body();
                 }
                 finally

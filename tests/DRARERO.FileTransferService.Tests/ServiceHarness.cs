@@ -7,7 +7,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using DRARERO.FileTransferService.Configuration;
+using Xunit;
 
 namespace DRARERO.FileTransferService.Tests
 {
@@ -54,6 +57,35 @@ namespace DRARERO.FileTransferService.Tests
                 folder = Path.GetDirectoryName(folder);
             }
             return Path.Combine(folder, "stubs");
+        }
+
+        /// <summary>Starts stubs/SCRIPT PORT ARGS... (python3 or bash) and waits until it accepts connections on PORT.</summary>
+        internal static Process StartStandIn(string script, int port, params string[] args)
+        {
+            var arguments = string.Join(" ", new[] { Path.Combine(StubsFolder(), script), port.ToString() }.Concat(args).Select(a => "\"" + a + "\""));
+            var process = Process.Start(new ProcessStartInfo(script.EndsWith(".py") ? "python3" : "bash", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            var output = new StringBuilder();
+            process.OutputDataReceived += (s, e) => output.AppendLine(e.Data);
+            process.ErrorDataReceived += (s, e) => output.AppendLine(e.Data);
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            for (var i = 0; i < 300; i++)
+            {
+                Assert.False(process.HasExited, script + " ended: " + output);
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port))
+                    {
+                        return process;
+                    }
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            process.Kill();
+            throw new TimeoutException(script + " does not listen: " + output);
         }
 
         internal string Name => Service.ServiceName;

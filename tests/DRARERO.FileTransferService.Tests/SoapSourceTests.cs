@@ -3,7 +3,6 @@
 // does not load: each test runs in an AppDomain whose configuration file is the service's
 // DRARERO.FileTransferService.exe.config with every 127.0.0.1 address moved to the stand-in's free port.
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -158,14 +157,11 @@ namespace DRARERO.FileTransferService.Tests
             var server = Directory.CreateDirectory(Path.Combine(folder, "server")).FullName;
             var config = Path.Combine(folder, "service.config");
             File.WriteAllText(config, Regex.Replace(File.ReadAllText(Path.Combine(bin, "DRARERO.FileTransferService.exe.config")), @"127\.0\.0\.1:\d+", "127.0.0.1:" + port));
-            var start = new ProcessStartInfo("python3", $"\"{Path.Combine(ServiceHarness.StubsFolder(), "servers", standIn)}\" {port} \"{server}\" {account}") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            var domain = AppDomain.CreateDomain(standIn, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
-            using (var process = Process.Start(start))
+            using (var process = ServiceHarness.StartStandIn("servers/" + standIn, port, (server + " " + account).Split(' ')))
             {
+                var domain = AppDomain.CreateDomain(standIn, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });
                 try
                 {
-                    process.BeginErrorReadLine();
-                    Assert.StartsWith("listening", process.StandardOutput.ReadLine());
                     domain.SetData("body", body);
                     domain.SetData("server", server);
                     domain.SetData("port", port);

@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using DRARERO.FileTransferService.Configuration;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
@@ -189,34 +185,12 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        /// <summary>Starts stubs/SCRIPT PORT ARGS... and waits until it accepts connections on PORT.</summary>
+        /// <summary>Starts stubs/SCRIPT PORT ARGS... on a free port, stopped again in Dispose.</summary>
         private ushort Start(string script, params string[] args)
         {
             var port = (ushort)ServiceHarness.FreePort();
-            var arguments = string.Join(" ", new[] { Path.Combine(ServiceHarness.StubsFolder(), script), port.ToString() }.Concat(args).Select(a => "\"" + a + "\""));
-            var process = Process.Start(new ProcessStartInfo(script.EndsWith(".py") ? "python3" : "bash", arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-            _processes.Add(process);
-            var output = new StringBuilder();
-            process.OutputDataReceived += (s, e) => output.AppendLine(e.Data);
-            process.ErrorDataReceived += (s, e) => output.AppendLine(e.Data);
-            process.BeginOutputReadLine();
-            process.BeginErrorReadLine();
-            for (var i = 0; i < 300; i++)
-            {
-                Assert.False(process.HasExited, script + " ended: " + output);
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port))
-                    {
-                        return port;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            throw new TimeoutException(script + " does not listen: " + output);
+            _processes.Add(ServiceHarness.StartStandIn(script, port, args));
+            return port;
         }
     }
 }
