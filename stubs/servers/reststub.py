@@ -1,5 +1,5 @@
 # Shared part of the REST stand-ins in this folder (not a server itself): HTTP with JSON on 127.0.0.1.
-import http.server, json, os, sys, threading
+import base64, http.server, json, os, sys, threading
 from urllib.parse import urlsplit, parse_qs
 
 
@@ -44,6 +44,20 @@ class Request:
     def bearer(self):
         kind, _, token = (self.headers.get('Authorization') or '').partition(' ')
         return token if kind == 'Bearer' else None
+
+
+def ddd_files(r, files, prefix):
+    """The file API that the LOSTnFOUND and Ubinam stand-ins share: GET PREFIX/fileheader/{index} gives {"count"} and
+    GET PREFIX/file/{index} {"files": [{"idx", "fileName", "fileData" (base64, not base64 with --bad-data)}]} of the
+    files numbered after index."""
+    kind, _, index = r.path.rpartition('/')
+    new = [f for f in files.list() if f[0] > int(index)]
+    if kind == prefix + '/fileheader':
+        return 200, {'count': len(new)}
+    if kind == prefix + '/file':
+        data = (lambda d: '#' + d.hex()) if '--bad-data' in sys.argv else (lambda d: base64.b64encode(d).decode())
+        return 200, {'files': [{'idx': n, 'fileName': name, 'fileData': data(files.read(name))} for n, _, name in new]}
+    return 404, {'error': 'unbekannt'}
 
 
 def serve(port, handle):

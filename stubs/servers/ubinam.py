@@ -6,8 +6,8 @@
 # Start: python3 ubinam.py PORT INPUT_DIR USER PASSWORD [--no-cookie] [--bad-data]
 #        (UbinamUrl: http://127.0.0.1:PORT; --no-cookie: sign-in sets no cookie, --bad-data: fileData is not
 #        base64, both for error-path tests)
-import base64, sys, uuid
-from reststub import serve, Files
+import sys, uuid
+from reststub import serve, Files, ddd_files
 
 port, files, user, password = int(sys.argv[1]), Files(sys.argv[2]), sys.argv[3], sys.argv[4]
 sessions = set()
@@ -24,14 +24,7 @@ def handle(r):
         return 200, {'status': 'ok'}, cookie
     if r.cookie('JSESSIONID') not in sessions:
         return 401, {'error': 'Nicht angemeldet'}
-    kind, _, index = r.path.rpartition('/')
-    new = [f for f in files.list() if f[0] > int(index)]
-    if kind == '/v3/za/ddd/fileheader':
-        return 200, {'count': len(new)}
-    if kind == '/v3/za/ddd/file':
-        data = (lambda d: '#' + d.hex()) if '--bad-data' in sys.argv else (lambda d: base64.b64encode(d).decode())
-        return 200, {'files': [{'idx': n, 'fileName': name, 'fileData': data(files.read(name))} for n, _, name in new]}
-    return 404, {'error': 'unbekannt'}
+    return ddd_files(r, files, '/v3/za/ddd')
 
 
 serve(port, handle)
