@@ -30,12 +30,12 @@ namespace DRARERO.FileTransferService.Configuration
         /// <returns>verschlüsselter String</returns>
         public static byte[] Encode(string value)
         {
-            var decryptor = new AesCryptoServiceProvider
+            using (var aes = new AesCryptoServiceProvider
             {
                 Key = AesKey,
                 IV = AesIV
-            }.CreateEncryptor();
-
+            })
+            using (var decryptor = aes.CreateEncryptor())
             using (var memoryStream = new MemoryStream())
             {
                 using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Write))
@@ -57,12 +57,12 @@ namespace DRARERO.FileTransferService.Configuration
         /// <returns>originaler String</returns>
         public static string Decode(byte[] value)
         {
-            var encryptor = new AesCryptoServiceProvider
+            using (var aes = new AesCryptoServiceProvider
             {
                 Key = AesKey,
                 IV = AesIV
-            }.CreateDecryptor();
-
+            })
+            using (var encryptor = aes.CreateDecryptor())
             using (var memoryStream = new MemoryStream(value))
             {
                 using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Read))

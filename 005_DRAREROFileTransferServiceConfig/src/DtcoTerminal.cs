@@ -216,7 +216,7 @@ namespace DRARERO.FileTransferService.Configuration
                         if (indexOfSerialNumberStart >= 0)
                         {
                             //found proper serial
-                            return GetSerialNumberFromMacAddress(responseXml.Substring(indexOfSerialNumberStart, 16).PadLeft(17, '0'));
+                            return GetSerialNumberFromMacAddress(responseXml.Substring(indexOfSerialNumberStart, 17));
                         }
                     }
                 }

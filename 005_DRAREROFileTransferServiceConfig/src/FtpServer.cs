@@ -132,33 +132,36 @@ namespace DRARERO.FileTransferService.Configuration
             ftpWebRequest.Method = WebRequestMethods.Ftp.ListDirectory;
             ftpWebRequest.KeepAlive = false;
             ftpWebRequest.EnableSsl = Encryption;
-            var responseStream = ftpWebRequest.GetResponse().GetResponseStream();
-            if (responseStream != null)
+            using (var response = ftpWebRequest.GetResponse())
+            using (var responseStream = response.GetResponseStream())
             {
-                var streamReader = new StreamReader(responseStream, Encoding.UTF8);
-                var tempFileName = streamReader.ReadLine();
-                while (tempFileName != null)
+                if (responseStream != null)
                 {
-                    var fileName = Path.GetFileName(tempFileName);
-                    if ((fileName.StartsWith("C_", StringComparison.OrdinalIgnoreCase)
-                            && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
-                                0))
-                        || (fileName.StartsWith("M_", StringComparison.OrdinalIgnoreCase)
-                            && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
-                                0))
-                        || (fileName.StartsWith("ERR_", StringComparison.OrdinalIgnoreCase)
-                            && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
-                                0))
-                        || (fileName.StartsWith("RFID_", StringComparison.OrdinalIgnoreCase)
-                            && (String.Compare(Path.GetExtension(fileName), ".CSV", StringComparison.OrdinalIgnoreCase) ==
-                                0))
-                        || (String.Compare(Path.GetExtension(fileName), ".ESM", StringComparison.OrdinalIgnoreCase) ==
-                                0))
+                    var streamReader = new StreamReader(responseStream, Encoding.UTF8);
+                    var tempFileName = streamReader.ReadLine();
+                    while (tempFileName != null)
                     {
+                        var fileName = Path.GetFileName(tempFileName);
+                        if ((fileName.StartsWith("C_", StringComparison.OrdinalIgnoreCase)
+                                && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
+                                    0))
+                            || (fileName.StartsWith("M_", StringComparison.OrdinalIgnoreCase)
+                                && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
+                                    0))
+                            || (fileName.StartsWith("ERR_", StringComparison.OrdinalIgnoreCase)
+                                && (String.Compare(Path.GetExtension(fileName), ".DDD", StringComparison.OrdinalIgnoreCase) ==
+                                    0))
+                            || (fileName.StartsWith("RFID_", StringComparison.OrdinalIgnoreCase)
+                                && (String.Compare(Path.GetExtension(fileName), ".CSV", StringComparison.OrdinalIgnoreCase) ==
+                                    0))
+                            || (String.Compare(Path.GetExtension(fileName), ".ESM", StringComparison.OrdinalIgnoreCase) ==
+                                    0))
+                        {
                         
-                        result.Add(new RemoteFile(fileName, 0));
+                            result.Add(new RemoteFile(fileName, 0));
+                        }
+                        tempFileName = streamReader.ReadLine();
                     }
-                    tempFileName = streamReader.ReadLine();
                 }
             }
             return result;
@@ -182,21 +185,24 @@ namespace DRARERO.FileTransferService.Configuration
             ftpWebRequest.KeepAlive = false;
             ftpWebRequest.EnableSsl = Encryption;
             ftpWebRequest.UseBinary = true;
-            var responseStream = ftpWebRequest.GetResponse().GetResponseStream();
-            if (responseStream != null)
+            using (var response = ftpWebRequest.GetResponse())
+            using (var responseStream = response.GetResponseStream())
             {
-                const int bufferLength = 1024;
-                var buffer = new byte[bufferLength];
-                var outputStream = new MemoryStream();
-                var bytesRead = responseStream.Read(buffer, 0, buffer.Length);
-                while (bytesRead > 0)
+                if (responseStream != null)
                 {
-                    outputStream.Write(buffer, 0, bytesRead);
-                    bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+                    const int bufferLength = 1024;
+                    var buffer = new byte[bufferLength];
+                    var outputStream = new MemoryStream();
+                    var bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+                    while (bytesRead > 0)
+                    {
+                        outputStream.Write(buffer, 0, bytesRead);
+                        bytesRead = responseStream.Read(buffer, 0, buffer.Length);
+                    }
+                    return outputStream.ToArray();
                 }
-                return outputStream.ToArray();
+                return null;
             }
-            return null;
         }
 
         /// <summary>
@@ -215,7 +221,8 @@ namespace DRARERO.FileTransferService.Configuration
             ftpWebRequest.Method = WebRequestMethods.Ftp.DeleteFile;
             ftpWebRequest.KeepAlive = false;
             ftpWebRequest.EnableSsl = Encryption;
-            ftpWebRequest.GetResponse();
+            using (ftpWebRequest.GetResponse())
+            {}
         }
         #endregion
     }

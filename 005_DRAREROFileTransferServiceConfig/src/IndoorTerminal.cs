@@ -41,9 +41,12 @@ namespace DRARERO.FileTransferService.Configuration
         {
             if (_socket != null)
             {
-                // Close does nothing if Open was never called; Shutdown throws if the socket never
-                // connected.
-                _socket.Shutdown(SocketShutdown.Both);
+                // Close does nothing if Open was never called; a socket that never connected is
+                // only closed.
+                if (_socket.Connected)
+                {
+                    _socket.Shutdown(SocketShutdown.Both);
+                }
                 _socket.Close();
             }
         }
@@ -123,12 +126,12 @@ namespace DRARERO.FileTransferService.Configuration
                 // empty array.
                 var size = (ushort)(fileSize > blockSize ? blockSize : fileSize);
                 FileBlockAnswer answer;
-                // Stops early on a bad reply, so the result can be shorter than FileSize.
-                while ((size > 0) && ((answer = QueryNewFileBlock(fileName, offset, size)) != null))
+                // Stops early on a bad reply or an empty block, so the result can be shorter than
+                // FileSize.
+                while ((size > 0) && ((answer = QueryNewFileBlock(fileName, offset, size)) != null) && (answer.FileBlockSize > 0))
                 {
                     stream.Write(answer.FileData, 0, answer.FileData.Length);
-                    // Advances by what the terminal returned, not by what was asked; a zero-length
-                    // block leaves offset and size unchanged and the loop asks again.
+                    // Advances by what the terminal returned, not by what was asked.
                     offset += answer.FileBlockSize;
                     fileSize -= answer.FileBlockSize;
                     size = (ushort)(fileSize > blockSize ? blockSize : fileSize);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using DRARERO.FileTransferService.Configuration;
 using ICSharpCode.SharpZipLib.Zip;
 using Xunit;
@@ -46,7 +47,8 @@ namespace DRARERO.FileTransferService.Tests
             {
                 h.Call("ImportTerminalFiles");
 
-                AssertContainer(h, "C_20240501_1000_DTCO", data, "Computername=DTCO\r\n", "ModulNumber=3301\r\n");
+                // The serial number is derived from the whole MAC address, as for the other terminals.
+                AssertContainer(h, "C_20240501_1000_DTCO", data, "Computername=DTCO\r\n", "ModulNumber=3301\r\n", "SerialNumber=C5DA0659\r\n");
                 Assert.Empty(Directory.GetFiles(_source));
             }
         }
@@ -65,6 +67,29 @@ namespace DRARERO.FileTransferService.Tests
                 Assert.Empty(Directory.GetFiles(_source));
                 Assert.Equal(data, File.ReadAllBytes(Path.Combine(_source, "archive", "M_20240502_1100_INDOOR.DDD")));
                 Assert.DoesNotContain(h.LogMessages(), m => m.Contains("Fehler"));
+            }
+        }
+
+        // A file that shrank after it was listed: the terminal answers an empty block, and the download ends.
+        [Fact]
+        public void IndoorTerminalDownloadEndsAtAnEmptyBlock()
+        {
+            var data = Write("M_20240502_1100_INDOOR.DDD", 600);
+            var terminal = new IndoorTerminal { Address = "127.0.0.1", Port = Start("terminals/indoor.py", _source, Mac) };
+            terminal.Open();
+            try
+            {
+                terminal.GetSerialNumber();
+                var file = terminal.GetFiles(null).Single();
+                File.WriteAllBytes(Path.Combine(_source, file.FileName.TrimEnd('\0')), data.Take(300).ToArray());
+                var download = Task.Run(() => terminal.DownloadFile(file));
+
+                Assert.True(download.Wait(10000), "download does not end");
+                Assert.Equal(data.Take(300), download.Result);
+            }
+            finally
+            {
+                terminal.Close();
             }
         }
 
@@ -138,10 +163,8 @@ namespace DRARERO.FileTransferService.Tests
                 h.Call("ImportTerminalFiles");
 
                 var messages = h.LogMessages();
-                Assert.Contains("Fehler beim Abruf des Terminals \"Indoor\" (\"127.0.0.1\"):\nDie Verbindung konnte nicht geöffnet werden.", messages);
-                // Close still runs: shutting down a socket that never connected fails and is logged.
-                Assert.Contains("Fehler beim Abruf des Terminals \"Indoor\" (\"127.0.0.1\"):\nDie Verbindung konnte nicht geschlossen werden.", messages);
-                Assert.Equal(2, messages.Length);
+                // Close still runs, and closes the socket that never connected without an error.
+                Assert.Equal(new[] { "Fehler beim Abruf des Terminals \"Indoor\" (\"127.0.0.1\"):\nDie Verbindung konnte nicht geöffnet werden." }, messages);
             }
         }
 
