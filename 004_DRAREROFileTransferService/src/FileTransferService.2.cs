@@ -117,9 +117,9 @@ namespace DRARERO.FileTransferService
 						catch (Exception ex)
 						{
 							EventLog.WriteEntry(string.Format("Fehler beim Speichern der für den ZA-ARC Führerscheinkontroll-Account \"{0}\" abgerufenen Daten im Archiv unter \"{1}\":\n{2}", drivingLicenseInspectionAccount.User, archiveFilePath, ex.Message), EventLogEntryType.Error);
-							// A failed write leaves the timestamp untouched for this record, and
-							// the loop goes on with the next one.
-							continue;
+							// A failed write ends the loop with the timestamp before this record,
+							// so it is fetched again in the next run.
+							break;
 						}
 						EventLog.WriteEntry(string.Format("Die Daten für den ZA-ARC Führerscheinkontroll-Account \"{0}\" wurden erfolgreich abgerufen und im Archiv unter \"{1}\" gespeichert.", drivingLicenseInspectionAccount.User, archiveFilePath), EventLogEntryType.Information);
 						// The stored timestamp only ever moves forward, so records that arrive out
@@ -242,9 +242,8 @@ namespace DRARERO.FileTransferService
 						{
 							if (FileTransferServiceWorkerThreadStop)
 							{
-								// Returning here skips the save below, so the index advanced in
-								// this run stays unsaved.
-								return;
+								// The index of the files saved so far is still stored below.
+								break;
 							}
 							var fileName = (string) file.fileName;
 							if (lostAndFoundAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
@@ -276,7 +275,8 @@ namespace DRARERO.FileTransferService
 							catch (Exception ex)
 							{
 								EventLog.WriteEntry(string.Format("Fehler beim Speichern der vom LOSTnFOUND-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", lostAndFoundAccount.User, (string) file.fileName, archiveFilePath, ex.Message), EventLogEntryType.Error);
-								continue;
+								// The index stays before this file, so it is fetched again in the next run.
+								break;
 							}
 							// The index only advances for files that were written to the archive.
 							currentFileIndex = (int) file.idx;

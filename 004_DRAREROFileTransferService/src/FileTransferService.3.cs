@@ -39,7 +39,7 @@ namespace DRARERO.FileTransferService
                 try
                 {
                     webClient.Headers.Add("Content-Type", "application/json");
-                    webClient.UploadString(ConfigurationManager.AppSettings["UbinamUrl"] + "/v3/za/login", "{\"username\":\"" + ubinamAccount.User + "\",\"password\":\"" + ubinamAccount.Password + "\",\"apptype\":\"" + ubinamAccount.AppType + "\"}");
+                    webClient.UploadString(ConfigurationManager.AppSettings["UbinamUrl"] + "/v3/za/login", JsonConvert.SerializeObject(new { username = ubinamAccount.User, password = ubinamAccount.Password, apptype = ubinamAccount.AppType }));
                     if (webClient.ResponseHeaders["Set-Cookie"] != null)
                     {
                         // Set-Cookie is split on "; " and the first part starting with JSESSIONID
@@ -95,9 +95,9 @@ namespace DRARERO.FileTransferService
                         foreach (var file in files.files)
                         {
                             // Checked per file so shutdown does not wait for the rest of the
-                            // batch.
+                            // batch; the index of the files saved so far is still stored below.
                             if (this.FileTransferServiceWorkerThreadStop)
-                                return;
+                                break;
 
                             string fileName = file.fileName;
 
@@ -132,9 +132,9 @@ namespace DRARERO.FileTransferService
                             catch (Exception e)
                             {
                                 this.EventLog.WriteEntry(String.Format("Fehler beim Speichern der vom Ubinam-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", ubinamAccount.User, (string)file.fileName, archiveFileName, e.Message), EventLogEntryType.Error);
-                                // A failed write skips only this file and leaves lastFileIndex
-                                // unchanged for it.
-                                continue;
+                                // A failed write ends the batch, so lastFileIndex stays before
+                                // this file and it is fetched again in the next run.
+                                break;
                             }
 
                             // The index advances only after the archive write succeeds. It takes
@@ -145,10 +145,9 @@ namespace DRARERO.FileTransferService
                         }
 
                         // FileIndex is saved only when at least one file was archived in this run.
-                        // A stop request returns before this point, and any exception outside the
-                        // inner write block jumps to the outer catch (for example bad Base64 data,
-                        // or a missing idx or fileName). In both cases the stored index stays
-                        // unchanged.
+                        // Any exception outside the inner write block jumps to the outer catch
+                        // (for example bad Base64 data, or a missing idx or fileName), and the
+                        // stored index stays unchanged.
                         if (lastFileIndex > ubinamAccount.FileIndex)
                         {
                             ubinamAccount.FileIndex = lastFileIndex;
@@ -303,10 +302,9 @@ namespace DRARERO.FileTransferService
                                     foreach (string zacFileFullPath in zacFileFullPathList)
                                     {
                                         string zacFileName = Path.GetFileName(zacFileFullPath);
-                                        byte[] zacFileData = File.ReadAllBytes(zacFileFullPath);
-
                                         try
                                         {
+                                            byte[] zacFileData = File.ReadAllBytes(zacFileFullPath);
                                             fileTransferWebServiceSoapClient.TransferFile(sessionToken, zacFileName, zacFileData);
                                         }
                                         catch (Exception e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 
 using DRARERO.FileTransferService.Configuration;
 using DRARERO.FileTransferService.Core.Enums;
@@ -551,6 +552,8 @@ namespace DRARERO.FileTransferService
 					importFiles.AddRange(Directory.GetFiles(folder.Path, @"M_*.ZAC", SearchOption.TopDirectoryOnly));
 					importFiles.AddRange(Directory.GetFiles(folder.Path, @"RFID_*.ZAC", SearchOption.TopDirectoryOnly));
 					importFiles.AddRange(Directory.GetFiles(folder.Path, @"R_*.ZAC", SearchOption.TopDirectoryOnly));
+					// A name such as "C_1_M_2.DDD" matches two patterns and is imported once.
+					importFiles = importFiles.Distinct().ToList();
 				}
 				catch (Exception exc)
 				{

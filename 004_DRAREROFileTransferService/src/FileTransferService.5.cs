@@ -115,6 +115,9 @@ namespace DRARERO.FileTransferService
                           byte[] containerFileContent;
                           // The module number is always 0 for files fetched here.
                           CreateContainerFile(SerialNumber, fleetboardAccount.FleetName, GetNormalizedFileName(str), buffer, out containerFileName, out containerFileContent, 0U, fleetboardAccount.OrganizationalUnitName);
+                          // A container that could not be made is logged there and skipped here.
+                          if (containerFileName == null)
+                            continue;
                           string path = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), containerFileName);
                           int num = 1;
                           // Existing files are never overwritten. A counter suffix "(1)", "(2)",

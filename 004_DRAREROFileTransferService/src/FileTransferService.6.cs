@@ -90,7 +90,7 @@ namespace DRARERO.FileTransferService
 						{
 							if (FileTransferServiceWorkerThreadStop)
 							{
-								return;
+								break;
 							}
 							var fileData = remoteDownloadSvcSoapClient.GetFile_TK(fileInfo.FileID, tachoEasyAccount.User, tachoEasyAccount.Password);
 							if (fileData.Status != 1)
@@ -98,7 +98,11 @@ namespace DRARERO.FileTransferService
 								EventLog.WriteEntry(string.Format("Fehler beim Abrufen der Datei \"{0}\" vom {1}:\nStatus {2}", fileInfo.FileName, accountName, fileData.Status), EventLogEntryType.Error);
 								break;
 							}
-							if (WriteRemoteDownloadFile(accountName, fileInfo.FileName, fileData.Data, tachoEasyAccount.Customer, tachoEasyAccount.OrganizationalUnitName) && fileInfo.TimeStamp > fileTimestamp)
+							if (!WriteRemoteDownloadFile(accountName, fileInfo.FileName, fileData.Data, tachoEasyAccount.Customer, tachoEasyAccount.OrganizationalUnitName))
+							{
+								break;
+							}
+							if (fileInfo.TimeStamp > fileTimestamp)
 							{
 								fileTimestamp = fileInfo.TimeStamp;
 							}
@@ -186,10 +190,14 @@ namespace DRARERO.FileTransferService
 						{
 							if (FileTransferServiceWorkerThreadStop)
 							{
-								return;
+								break;
 							}
 							var fileData = webClient.DownloadData(string.Format("{0}/files/{1}", ConfigurationManager.AppSettings["ManRioUrl"], fileMetaData.ID.ToString(CultureInfo.InvariantCulture)));
-							if (WriteRemoteDownloadFile(accountName, fileMetaData.Name, fileData, manRioAccount.Customer, manRioAccount.OrganizationalUnitName) && ToUnixTimestamp(fileMetaData.Created) > fileTimestamp)
+							if (!WriteRemoteDownloadFile(accountName, fileMetaData.Name, fileData, manRioAccount.Customer, manRioAccount.OrganizationalUnitName))
+							{
+								break;
+							}
+							if (ToUnixTimestamp(fileMetaData.Created) > fileTimestamp)
 							{
 								fileTimestamp = ToUnixTimestamp(fileMetaData.Created);
 							}
@@ -265,7 +273,7 @@ namespace DRARERO.FileTransferService
 						{
 							if (FileTransferServiceWorkerThreadStop)
 							{
-								return;
+								break;
 							}
 							// Each file comes zipped; the zip holds it under its own name.
 							var zipData = webClient.DownloadData(string.Format("{0}/tachofiles/{1}", ConfigurationManager.AppSettings["VolvoUrl"], Uri.EscapeDataString(fileMetaData.FileName)));
@@ -274,7 +282,11 @@ namespace DRARERO.FileTransferService
 							using (var fileData = new MemoryStream())
 							{
 								entryStream.CopyTo(fileData);
-								if (WriteRemoteDownloadFile(accountName, fileMetaData.FileName, fileData.ToArray(), volvoAccount.Customer, volvoAccount.OrganizationalUnitName) && ToUnixTimestamp(fileMetaData.ReceivedDateTime) > fileTimestamp)
+								if (!WriteRemoteDownloadFile(accountName, fileMetaData.FileName, fileData.ToArray(), volvoAccount.Customer, volvoAccount.OrganizationalUnitName))
+								{
+									break;
+								}
+								if (ToUnixTimestamp(fileMetaData.ReceivedDateTime) > fileTimestamp)
 								{
 									fileTimestamp = ToUnixTimestamp(fileMetaData.ReceivedDateTime);
 								}
@@ -359,12 +371,16 @@ namespace DRARERO.FileTransferService
 						{
 							if (FileTransferServiceWorkerThreadStop)
 							{
-								return;
+								break;
 							}
 							var file = (ScaniaFile) scaniaFileSerializer.ReadObject(new MemoryStream(webClient.DownloadData(string.Format("{0}/tachographfiles/{1}", ConfigurationManager.AppSettings["ScaniaUrl"], scaniaFile.ID.ToString(CultureInfo.InvariantCulture)))));
 							// Invalid base64 throws here and ends the account before the timestamp
 							// is saved.
-							if (WriteRemoteDownloadFile(accountName, scaniaFile.FileName, Convert.FromBase64String(file.FileData), scaniaAccount.Customer, scaniaAccount.OrganizationalUnitName) && scaniaFile.Timestamp > fileTimestamp)
+							if (!WriteRemoteDownloadFile(accountName, scaniaFile.FileName, Convert.FromBase64String(file.FileData), scaniaAccount.Customer, scaniaAccount.OrganizationalUnitName))
+							{
+								break;
+							}
+							if (scaniaFile.Timestamp > fileTimestamp)
 							{
 								fileTimestamp = scaniaFile.Timestamp;
 							}
@@ -448,10 +464,14 @@ namespace DRARERO.FileTransferService
 					{
 						if (FileTransferServiceWorkerThreadStop)
 						{
-							return downloadFileTimestamp;
+							break;
 						}
 						var fileData = httpClient.GetByteArrayAsync(string.Format("{0}/{1}/files/{2}", ConfigurationManager.AppSettings["OmniplusOnUrl"], kind, Uri.EscapeDataString((string) file.id))).GetAwaiter().GetResult();
-						if (WriteRemoteDownloadFile(accountName, (string) file.fileName, fileData, omniplusOnAccount.Customer, omniplusOnAccount.OrganizationalUnitName) && (uint) file.timestamp > fileTimestamp)
+						if (!WriteRemoteDownloadFile(accountName, (string) file.fileName, fileData, omniplusOnAccount.Customer, omniplusOnAccount.OrganizationalUnitName))
+						{
+							break;
+						}
+						if ((uint) file.timestamp > fileTimestamp)
 						{
 							fileTimestamp = (uint) file.timestamp;
 						}

@@ -109,7 +109,7 @@ namespace DRARERO.FileTransferService
             }
             if (ServiceConfiguration == null)
             {
-                EventLog.WriteEntry($"Fehler beim Öffnen der Konfigurationsdatei \"{ServiceConfiguration.GetServiceConfigurationFilePath(ServiceName)}\". Die Struktur der Datei ist ungültig.\nDer Dienst wird beendet.", EventLogEntryType.Error);
+                throw new Exception($"Fehler beim Öffnen der Konfigurationsdatei \"{ServiceConfiguration.GetServiceConfigurationFilePath(ServiceName)}\". Die Struktur der Datei ist ungültig.\nDer Dienst wird beendet.");
             }
 
             // The file name comes from the service name, not from the loaded configuration. The
@@ -163,7 +163,14 @@ namespace DRARERO.FileTransferService
                 {
                     try
                     {
+                        // A file that does not load leaves the settings loaded before in place.
+                        var serviceConfiguration = fileTransferService.ServiceConfiguration;
                         fileTransferService.LoadServiceConfiguration();
+                        if (fileTransferService.ServiceConfiguration == null)
+                        {
+                            fileTransferService.ServiceConfiguration = serviceConfiguration;
+                            throw new Exception("Die Struktur der Datei ist ungültig.");
+                        }
                         fileTransferService.ServiceConfigurationLastWriteTime = File.GetLastWriteTime(fileTransferService.ServiceConfigurationFileName);
                     }
                     catch (Exception e)
@@ -307,17 +314,24 @@ namespace DRARERO.FileTransferService
                         string destinationFileName = null;
                         byte[] content = null;
 
-                        var base64String = drivercard.CardImage;
-                        // Invalid or missing Base64 throws here. The exception leaves both loops
-                        // and is logged by the outer catch, so no ID of this account is reported
-                        // as exported in this round.
-                        content = Convert.FromBase64String(base64String);
+                        try
+                        {
+                            var base64String = drivercard.CardImage;
+                            // Invalid or missing Base64 throws here. Only this card is skipped and
+                            // logged; it is not reported as exported.
+                            content = Convert.FromBase64String(base64String);
 
-                        var fileTimestamp = DateTime.Parse(drivercard.UploadDate);
-                        // The name is the upload date and time, the first letter of the last name,
-                        // the first name and the card number. An empty last name makes Substring
-                        // throw.
-                        destinationFileName = $@"C_{fileTimestamp:yyyyMMdd}_{fileTimestamp:HHmm}_{drivercard.LastName.Substring(0, 1)}_{drivercard.FirstName}_{drivercard.CardNr}.DDD";
+                            var fileTimestamp = DateTime.Parse(drivercard.UploadDate);
+                            // The name is the upload date and time, the first letter of the last name,
+                            // the first name and the card number. An empty last name makes Substring
+                            // throw.
+                            destinationFileName = $@"C_{fileTimestamp:yyyyMMdd}_{fileTimestamp:HHmm}_{drivercard.LastName.Substring(0, 1)}_{drivercard.FirstName}_{drivercard.CardNr}.DDD";
+                        }
+                        catch (Exception ex)
+                        {
+                            EventLog.WriteEntry($@"Beim Import von Peltalor-Account ""{peltalorAccount.CustomerName}"" ist ein unbekannter Fehler aufgetreten: {ex}", EventLogEntryType.Error);
+                            continue;
+                        }
                         // The customer prefix is added only when a customer number is set and the
                         // receiver is DRARERO. The format 0000 pads 42 to "0042" and leaves 12345
                         // as "12345".
@@ -367,15 +381,23 @@ namespace DRARERO.FileTransferService
                         string destinationFileName = null;
                         byte[] content = null;
 
-                        var base64String = tachoDownload.EncodedData;
-                        content = Convert.FromBase64String(base64String);
+                        try
+                        {
+                            var base64String = tachoDownload.EncodedData;
+                            content = Convert.FromBase64String(base64String);
 
-                        // Here UploadDate is already a DateTime. The driver-card timestamp is
-                        // parsed from a string with the current culture.
-                        var fileTimestamp = tachoDownload.UploadDate;
-                        // Vehicle files get the prefix "M_" where driver cards get "C_". Spaces in
-                        // the registration become underscores, so "AB 123" gives "AB_123".
-                        destinationFileName = $@"M_{fileTimestamp:yyyyMMdd}_{fileTimestamp:HHmm}_{tachoDownload.VehicleRegistration.Replace(" ", "_")}_{tachoDownload.VehicleIdentification}.DDD";
+                            // Here UploadDate is already a DateTime. The driver-card timestamp is
+                            // parsed from a string with the current culture.
+                            var fileTimestamp = tachoDownload.UploadDate;
+                            // Vehicle files get the prefix "M_" where driver cards get "C_". Spaces in
+                            // the registration become underscores, so "AB 123" gives "AB_123".
+                            destinationFileName = $@"M_{fileTimestamp:yyyyMMdd}_{fileTimestamp:HHmm}_{tachoDownload.VehicleRegistration.Replace(" ", "_")}_{tachoDownload.VehicleIdentification}.DDD";
+                        }
+                        catch (Exception ex)
+                        {
+                            EventLog.WriteEntry($@"Beim Import von Peltalor-Account ""{peltalorAccount.CustomerName}"" ist ein unbekannter Fehler aufgetreten: {ex}", EventLogEntryType.Error);
+                            continue;
+                        }
                         if (peltalorAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
                         {
                             destinationFileName = $@"{peltalorAccount.Customer.Value:0000}_{destinationFileName}";

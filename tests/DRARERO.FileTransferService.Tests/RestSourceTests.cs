@@ -14,6 +14,8 @@ namespace DRARERO.FileTransferService.Tests
     public class RestSourceTests
     {
         private const string IntegrationID = "0f8fad5b-d9cb-469f-a165-70867728950e";
+        // The backslash must reach each server as it is, e.g. escaped in a JSON login.
+        private const string Secret = @"se\cret";
 
         [Theory]
         [InlineData("lostandfound.py", "LostAndFoundUrl", "ImportLostAndFoundFiles", "2")]
@@ -25,8 +27,12 @@ namespace DRARERO.FileTransferService.Tests
         [InlineData("omnipluson.py", "OmniplusOnTokenUrl=/oauth/token OmniplusOnUrl=/api", "ImportOmniplusOnFiles", "1714557600/1714647600")]
         public void ImportArchivesEachNewFileOnceWithCustomerPrefixAndSavesTheAccountState(string standIn, string settings, string import, string state) => Run(standIn, "", settings, () =>
         {
-            using (var harness = new ServiceHarness(c => AddAccount(c, standIn, "secret")))
+            using (var harness = new ServiceHarness(c => AddAccount(c, standIn, Secret)))
             {
+                // The driver card's container cannot be written (a folder holds its name): it is fetched again next round.
+                var blocked = Directory.CreateDirectory(Path.Combine(harness.ArchiveFolder, "0042_C_20240501_1000_A.ZAC"));
+                harness.Call(import);
+                blocked.Delete();
                 harness.Call(import);
                 harness.Call(import);
 
@@ -44,11 +50,11 @@ namespace DRARERO.FileTransferService.Tests
         [InlineData("ubinam.py", "UbinamUrl", "ImportUbinamFiles", "wrong", "", "Fehler bei der Anmeldung von Ubinam-Konto \"user\":\nThe remote server returned an error: (401)")]
         [InlineData("scania.py", "ScaniaUrl", "ImportScaniaFiles", "wrong", "", "Fehler bei der Anmeldung von Scania-Konto \"user\":\nThe remote server returned an error: (401)")]
         [InlineData("omnipluson.py", "OmniplusOnTokenUrl=/oauth/token OmniplusOnUrl=/api", "ImportOmniplusOnFiles", "wrong", "", "Fehler bei der Anmeldung von OMNIplus ON-Konto \"user\"")]
-        [InlineData("lostandfound.py", "LostAndFoundUrl", "ImportLostAndFoundFiles", "secret", "--no-cookie", "Fehler bei der Anmeldung von LOSTnFOUND-Konto \"user\":\nEs wurde keine Session-ID übertragen")]
-        [InlineData("ubinam.py", "UbinamUrl", "ImportUbinamFiles", "secret", "--no-cookie", "Fehler bei der Anmeldung von Ubinam-Konto \"user\":\nEs wurde keine Session-ID übertragen")]
-        [InlineData("lostandfound.py", "LostAndFoundUrl", "ImportLostAndFoundFiles", "secret", "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom LOSTnFOUND-Konto \"user\"")]
-        [InlineData("ubinam.py", "UbinamUrl", "ImportUbinamFiles", "secret", "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom Ubinam-Konto \"user\"")]
-        [InlineData("scania.py", "ScaniaUrl", "ImportScaniaFiles", "secret", "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom Scania-Konto \"user\"")]
+        [InlineData("lostandfound.py", "LostAndFoundUrl", "ImportLostAndFoundFiles", Secret, "--no-cookie", "Fehler bei der Anmeldung von LOSTnFOUND-Konto \"user\":\nEs wurde keine Session-ID übertragen")]
+        [InlineData("ubinam.py", "UbinamUrl", "ImportUbinamFiles", Secret, "--no-cookie", "Fehler bei der Anmeldung von Ubinam-Konto \"user\":\nEs wurde keine Session-ID übertragen")]
+        [InlineData("lostandfound.py", "LostAndFoundUrl", "ImportLostAndFoundFiles", Secret, "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom LOSTnFOUND-Konto \"user\"")]
+        [InlineData("ubinam.py", "UbinamUrl", "ImportUbinamFiles", Secret, "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom Ubinam-Konto \"user\"")]
+        [InlineData("scania.py", "ScaniaUrl", "ImportScaniaFiles", Secret, "--bad-data", "Fehler beim Abrufen der zu übertragenden Dateien vom Scania-Konto \"user\"")]
         public void RefusedLoginMissingSessionOrDataNotBase64ArchivesNothingKeepsTheStateAndIsLogged(string standIn, string settings, string import, string secret, string flag, string message) => Run(standIn, flag, settings, () =>
         {
             using (var harness = new ServiceHarness(c => AddAccount(c, standIn, secret)))
@@ -69,7 +75,7 @@ namespace DRARERO.FileTransferService.Tests
             {
                 case "lostandfound.py": configuration.LostAndFoundAccounts.Add(new LostAndFoundAccount { User = "user", Password = secret, Customer = 42 }); break;
                 case "tachoeasy.py": configuration.TachoEasyAccounts.Add(new TachoEasyAccount { User = "user", Password = secret, Customer = 42 }); break;
-                case "manrio.py": configuration.ManRioAccounts.Add(new ManRioAccount { IntegrationID = secret == "secret" ? new Guid(IntegrationID) : Guid.NewGuid(), Customer = 42 }); break;
+                case "manrio.py": configuration.ManRioAccounts.Add(new ManRioAccount { IntegrationID = secret == Secret ? new Guid(IntegrationID) : Guid.NewGuid(), Customer = 42 }); break;
                 case "volvo.py": configuration.VolvoAccounts.Add(new VolvoAccount { User = "user", Password = secret, Customer = 42 }); break;
                 case "ubinam.py": configuration.UbinamAccounts.Add(new UbinamAccount { User = "user", Password = secret, Customer = 42 }); break;
                 case "scania.py": configuration.ScaniaAccounts.Add(new ScaniaAccount { User = "user", Password = secret, Customer = 42 }); break;
@@ -111,7 +117,7 @@ namespace DRARERO.FileTransferService.Tests
                 appSettings.Remove(setting.Split('=')[0]);
                 appSettings.Add(setting.Split('=')[0], $"http://127.0.0.1:{port}{setting.Split('=').ElementAtOrDefault(1)}");
             }
-            var account = standIn == "manrio.py" ? IntegrationID : "user secret";
+            var account = standIn == "manrio.py" ? IntegrationID : "user " + Secret;
             using (var process = ServiceHarness.StartStandIn("servers/" + standIn, port, $"{server} {account} {flag}".Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
             {
                 try

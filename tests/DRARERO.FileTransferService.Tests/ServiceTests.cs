@@ -24,16 +24,20 @@ namespace DRARERO.FileTransferService.Tests
 
         private static string[] Names(string folder) => Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 
-        // S1: start without a settings file, pick up an edit of the file, stop.
+        // S1: start without a settings file, pick up an edit of the file, keep the settings when an edit does not load, stop.
         [Fact]
         public void StartWritesAndUsesDefaultsReloadsEditsAndStops()
         {
             using (var h = new ServiceHarness())
             {
                 Directory.Delete(h.DataFolder, true);
+                var file = ServiceConfiguration.GetServiceConfigurationFilePath(h.Name);
+                // A settings file that can be neither read nor written refuses the start.
+                Directory.CreateDirectory(file);
+                Assert.False(h.Service.Start(new string[0]));
+                Directory.Delete(file);
                 Assert.True(h.Service.Start(new string[0]));
 
-                var file = ServiceConfiguration.GetServiceConfigurationFilePath(h.Name);
                 Assert.True(File.Exists(file));
                 Assert.True(Directory.Exists(h.ArchiveFolder));
                 Assert.Equal(TimeSpan.FromMinutes(1), h.Configuration.PollInterval);
@@ -42,6 +46,10 @@ namespace DRARERO.FileTransferService.Tests
                 File.WriteAllText(file, File.ReadAllText(file).Replace("00:01:00", "00:07:00"));
                 File.SetLastWriteTime(file, DateTime.Now.AddMinutes(1));
                 WaitFor(() => h.Configuration.PollInterval == TimeSpan.FromMinutes(7));
+                File.WriteAllText(file, "<ServiceConfiguration>");
+                File.SetLastWriteTime(file, DateTime.Now.AddMinutes(2));
+                WaitFor(() => h.LogMessages().Any(m => m.EndsWith("Die Struktur der Datei ist ungültig.")));
+                Assert.Equal(TimeSpan.FromMinutes(7), h.Configuration.PollInterval);
 
                 h.Service.Stop();
                 var worker = (Thread)typeof(FileTransferService).GetField("FileTransferServiceWorkerThread", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
