@@ -163,6 +163,8 @@ namespace DRARERO.FileTransferService
                   FleetboardService.DownloadSessionClose();
                 }
               }
+              else
+                EventLog.WriteEntry(string.Format("Fehler beim Öffnen der Fleetboard Download-Sitzung {0}", FleetboardService.GetLastError()), EventLogEntryType.Error);
             }
             else
               EventLog.WriteEntry(string.Format("Fehler beim Login Fleetboard Konto {0}", FleetboardService.GetLastError()), EventLogEntryType.Error);

@@ -49,6 +49,21 @@ namespace DRARERO.FileTransferService.Tests
         });
 
         [Fact]
+        public void FleetboardDownloadSessionThatCannotOpenIsLoggedInEveryRound() => Run("fleetboard.py", "fleet user secret", (server, port) =>
+        {
+            // The download service's address has a scheme that the basic HTTP binding refuses: the login works, opening the download client fails.
+            using (var harness = new ServiceHarness(c => c.FleetboardAccounts.Add(new FleetboardAccount { FleetName = "fleet", User = "user", Password = "secret" })))
+            {
+                harness.Call("ImportFleetboardFiles");
+                harness.Call("ImportFleetboardFiles");
+
+                var errors = harness.LogMessages().Where(m => m.StartsWith("Fehler beim Öffnen der Fleetboard Download-Sitzung")).ToArray();
+                Assert.Equal(2, errors.Length);
+                Assert.All(errors, m => Assert.Contains("net.tcp", m));
+            }
+        }, config => Regex.Replace(config, @"http(?=://[\d.:]+/DownloadService)", "net.tcp"));
+
+        [Fact]
         public void DrivingLicenseInspectionsArchiveEachCheckOnceAndAdvanceTheTimestamp() => Run("fscheck.py", "user secret", (server, port) =>
         {
             var first = (uint) DateTime.UtcNow.AddDays(-1).Subtract(Epoch).TotalSeconds;
@@ -147,16 +162,18 @@ namespace DRARERO.FileTransferService.Tests
 
         /// <summary>
         /// Starts stubs/servers/STAND_IN on a free port (arguments: PORT, its folder, then account) and runs
-        /// body(its folder, port) in an AppDomain configured with the service's app config pointed at that port.
+        /// body(its folder, port) in an AppDomain configured with the service's app config pointed at that port
+        /// (and changed by edit, if given).
         /// </summary>
-        private static void Run(string standIn, string account, Action<string, int> body)
+        private static void Run(string standIn, string account, Action<string, int> body, Func<string, string> edit = null)
         {
             var port = ServiceHarness.FreePort();
             var bin = Path.GetDirectoryName(typeof(SoapSourceTests).Assembly.Location);
             var folder = Path.Combine(Path.GetTempPath(), "fts-soap-" + Guid.NewGuid().ToString("N"));
             var server = Directory.CreateDirectory(Path.Combine(folder, "server")).FullName;
             var config = Path.Combine(folder, "service.config");
-            File.WriteAllText(config, Regex.Replace(File.ReadAllText(Path.Combine(bin, "DRARERO.FileTransferService.exe.config")), @"127\.0\.0\.1:\d+", "127.0.0.1:" + port));
+            var text = Regex.Replace(File.ReadAllText(Path.Combine(bin, "DRARERO.FileTransferService.exe.config")), @"127\.0\.0\.1:\d+", "127.0.0.1:" + port);
+            File.WriteAllText(config, edit == null ? text : edit(text));
             using (var process = ServiceHarness.StartStandIn("servers/" + standIn, port, (server + " " + account).Split(' ')))
             {
                 var domain = AppDomain.CreateDomain(standIn, null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = config });

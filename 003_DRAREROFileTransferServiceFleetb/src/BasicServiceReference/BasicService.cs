@@ -143,7 +143,11 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                         var response = client.login(request);
                         _sessionID = response.LoginResponse.sessionid;
                     } finally {
-                        client.Close();
+                        if (client.State == System.ServiceModel.CommunicationState.Faulted) {
+                            client.Abort();
+                        } else {
+                            client.Close();
+                        }
                     }
                 }
                 if (_sessionID == null) {
@@ -167,9 +171,11 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                     downloadTypeCardChecked = false;
                     _downloadServiceInterfaceClient = new DownloadServiceReference.DownloadServiceInterfaceClient();
                     _downloadServiceInterfaceClient.Endpoint.Address = new System.ServiceModel.EndpointAddress($"{_downloadServiceInterfaceClient.Endpoint.Address};jsessionid={_sessionID}");
-                } finally {
                     _downloadServiceInterfaceClient.Open();
                     returnValue = true;
+                } catch {
+                    _downloadServiceInterfaceClient = null;
+                    throw;
                 }
             }
 
@@ -277,8 +283,8 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                     if (_downloadServiceInterfaceClient == null) {
                         downloadSessionOpen();
                     }
-                } catch
-                {
+                } catch (Exception exp) {
+                    _lastErrorMessage = exp.Message;
                 }
 
                 return _downloadServiceInterfaceClient != null && _downloadServiceInterfaceClient.State == System.ServiceModel.CommunicationState.Opened;
@@ -291,7 +297,11 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
         public static void DownloadSessionClose() {
             try {
                 if (_downloadServiceInterfaceClient != null) {
-                    _downloadServiceInterfaceClient.Close();
+                    if (_downloadServiceInterfaceClient.State == System.ServiceModel.CommunicationState.Faulted) {
+                        _downloadServiceInterfaceClient.Abort();
+                    } else {
+                        _downloadServiceInterfaceClient.Close();
+                    }
                 }
             } finally {
                 _downloadServiceInterfaceClient = null;
