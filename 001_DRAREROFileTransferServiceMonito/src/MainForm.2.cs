@@ -267,11 +267,11 @@ namespace DRARERO.FileTransferService.Monitor
 
 		private void SaveSimpleButton_Click(object sender, EventArgs e)
 		{
-			// If the file can't be opened for writing, offer an elevated restart instead of trying
-			// to save.
-			if (!this.CheckConfigurationFileIsWriteable())
+			// If the file can't be opened for writing, a user without administrator rights is
+			// offered an elevated restart instead of a save. An administrator's save goes ahead,
+			// and the error box below tells why the file can't be written.
+			if (!this.CheckConfigurationFileIsWriteable() && !this.CheckElevatedRights())
 			{
-				this.CheckElevatedRights();
 				return;
 			}
 			try
@@ -433,13 +433,22 @@ namespace DRARERO.FileTransferService.Monitor
 				return false;
 			}
 			// The "runas" verb makes Windows show the elevation prompt for a new instance of this
-			// executable. Declining that prompt makes Process.Start throw before Exit is reached.
+			// executable. Declining that prompt makes Process.Start throw; this instance then says
+			// so and stays open.
 			ProcessStartInfo startInfo = new ProcessStartInfo
 			{
 				Verb = "runas",
 				FileName = Application.ExecutablePath
 			};
-			Process.Start(startInfo);
+			try
+			{
+				Process.Start(startInfo);
+			}
+			catch (System.ComponentModel.Win32Exception ex)
+			{
+				XtraMessageBox.Show(this, "Das Programm konnte nicht mit erhöhten Rechten neu gestartet werden:\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return false;
+			}
 			Application.Exit();
 			// This returns false even after relaunching, so the caller doesn't carry on with the
 			// operation while this instance exits.

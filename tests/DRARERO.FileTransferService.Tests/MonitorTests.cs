@@ -289,5 +289,21 @@ namespace DRARERO.FileTransferService.Tests
                 Assert.Equal(before, File.ReadAllBytes(SettingsFile));
             }, DialogResult.OK);
         }
+
+        [Fact]
+        public void SaveReportsASettingsFileThatCannotBeWritten()
+        {
+            try
+            {
+                // As root a read-only mode does not stop the write; a folder in the file's place does.
+                OnForm(form =>
+                {
+                    File.Delete(SettingsFile);
+                    Directory.CreateDirectory(SettingsFile);
+                    Click(form, "SaveSimpleButton_Click");
+                }, DialogResult.OK);
+            }
+            finally { Directory.Delete(SettingsFile); }
+        }
     }
 }
