@@ -295,8 +295,8 @@ namespace DRARERO.FileTransferService.Monitor
                 {
                     // The temporary TextBox only exists to read the mask; its PasswordChar then
                     // reports the system character instead of '\0'.
-                    TextBox textBox = new TextBox { UseSystemPasswordChar = true };
-                    _systemPasswordChar = textBox.PasswordChar;
+                    using (TextBox textBox = new TextBox { UseSystemPasswordChar = true })
+                        _systemPasswordChar = textBox.PasswordChar;
                 }
                 return _systemPasswordChar;
             }
@@ -480,6 +480,7 @@ namespace DRARERO.FileTransferService.Monitor
                 // opened.
                 XtraMessageBox.Show(this, string.Format("Fehler beim Öffnen der Konfigurationsdatei \"{0}\".\nDas Programm wird beendet.", ServiceConfiguration.GetServiceConfigurationFilePath(FileTransferServiceController.ServiceName)), Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Application.Exit();
+                return;
             }
             // Runs after loading, so the enabled state of the controls reflects whatever
             // configuration ended up loaded.
