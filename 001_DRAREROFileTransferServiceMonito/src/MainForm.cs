@@ -296,7 +296,9 @@ namespace DRARERO.FileTransferService.Monitor
                     // The temporary TextBox only exists to read the mask; its PasswordChar then
                     // reports the system character instead of '\0'.
                     using (TextBox textBox = new TextBox { UseSystemPasswordChar = true })
+                    {
                         _systemPasswordChar = textBox.PasswordChar;
+                    }
                 }
                 return _systemPasswordChar;
             }

@@ -99,6 +99,8 @@ namespace DRARERO.FileTransferService.Tests
         public void PeltalorImportArchivesNewCardsAndVehicleDownloadsOnce() => Run("peltalor.py", "customer user secret", (server, port) =>
         {
             Write(server, "Drivercards/Muster_Max_DF0001.ddd");
+            // A card without a last name is logged and does not keep the others from being reported as exported.
+            Write(server, "Drivercards/_Max_DF0002.ddd");
             Write(server, "Tacho/B XY 123_WDB0001.ddd");
             using (var harness = new ServiceHarness(c => c.PeltalorAccounts.Add(new PeltalorAccount { CustomerName = "customer", UserName = "user", Password = "secret" })))
             {
@@ -106,6 +108,7 @@ namespace DRARERO.FileTransferService.Tests
                 harness.Call("ImportPeltalorFiles");
 
                 Assert.Collection(Archive(harness), f => Assert.Matches(@"^C_\d{8}_\d{4}_M_Max_DF0001\.ZAC$", f), f => Assert.Matches(@"^M_\d{8}_\d{4}_B_XY_123_WDB0001\.ZAC$", f));
+                Assert.Contains(harness.LogMessages(), m => m.StartsWith("Beim Import von Peltalor-Account \"customer\" ist ein unbekannter Fehler aufgetreten"));
             }
         });
 
