@@ -109,7 +109,9 @@ namespace DRARERO.FileTransferService
             }
             if (ServiceConfiguration == null)
             {
-                throw new Exception($"Fehler beim Öffnen der Konfigurationsdatei \"{ServiceConfiguration.GetServiceConfigurationFilePath(ServiceName)}\". Die Struktur der Datei ist ungültig.\nDer Dienst wird beendet.");
+                EventLog.WriteEntry($"Fehler beim Öffnen der Konfigurationsdatei \"{ServiceConfiguration.GetServiceConfigurationFilePath(ServiceName)}\". Die Struktur der Datei ist ungültig.\nDer Dienst wird beendet.", EventLogEntryType.Error);
+                // Like a missing data folder, this stops the start: the worker never runs without settings.
+                throw new Exception("Der Dienst wird beendet.");
             }
 
             // The file name comes from the service name, not from the loaded configuration. The
