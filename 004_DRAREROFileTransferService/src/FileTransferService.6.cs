@@ -98,13 +98,9 @@ namespace DRARERO.FileTransferService
 								EventLog.WriteEntry(string.Format("Fehler beim Abrufen der Datei \"{0}\" vom {1}:\nStatus {2}", fileInfo.FileName, accountName, fileData.Status), EventLogEntryType.Error);
 								break;
 							}
-							if (!WriteRemoteDownloadFile(accountName, fileInfo.FileName, fileData.Data, tachoEasyAccount.Customer, tachoEasyAccount.OrganizationalUnitName))
+							if (!WriteRemoteDownloadFile(accountName, fileInfo.FileName, fileData.Data, tachoEasyAccount.Customer, tachoEasyAccount.OrganizationalUnitName, fileInfo.TimeStamp, ref fileTimestamp))
 							{
 								break;
-							}
-							if (fileInfo.TimeStamp > fileTimestamp)
-							{
-								fileTimestamp = fileInfo.TimeStamp;
 							}
 						}
 					}
@@ -193,13 +189,9 @@ namespace DRARERO.FileTransferService
 								break;
 							}
 							var fileData = webClient.DownloadData(string.Format("{0}/files/{1}", ConfigurationManager.AppSettings["ManRioUrl"], fileMetaData.ID.ToString(CultureInfo.InvariantCulture)));
-							if (!WriteRemoteDownloadFile(accountName, fileMetaData.Name, fileData, manRioAccount.Customer, manRioAccount.OrganizationalUnitName))
+							if (!WriteRemoteDownloadFile(accountName, fileMetaData.Name, fileData, manRioAccount.Customer, manRioAccount.OrganizationalUnitName, ToUnixTimestamp(fileMetaData.Created), ref fileTimestamp))
 							{
 								break;
-							}
-							if (ToUnixTimestamp(fileMetaData.Created) > fileTimestamp)
-							{
-								fileTimestamp = ToUnixTimestamp(fileMetaData.Created);
 							}
 						}
 						if (fileTimestamp > manRioAccount.DownloadFileTimestamp)
@@ -282,13 +274,9 @@ namespace DRARERO.FileTransferService
 							using (var fileData = new MemoryStream())
 							{
 								entryStream.CopyTo(fileData);
-								if (!WriteRemoteDownloadFile(accountName, fileMetaData.FileName, fileData.ToArray(), volvoAccount.Customer, volvoAccount.OrganizationalUnitName))
+								if (!WriteRemoteDownloadFile(accountName, fileMetaData.FileName, fileData.ToArray(), volvoAccount.Customer, volvoAccount.OrganizationalUnitName, ToUnixTimestamp(fileMetaData.ReceivedDateTime), ref fileTimestamp))
 								{
 									break;
-								}
-								if (ToUnixTimestamp(fileMetaData.ReceivedDateTime) > fileTimestamp)
-								{
-									fileTimestamp = ToUnixTimestamp(fileMetaData.ReceivedDateTime);
 								}
 							}
 						}
@@ -376,13 +364,9 @@ namespace DRARERO.FileTransferService
 							var file = (ScaniaFile) scaniaFileSerializer.ReadObject(new MemoryStream(webClient.DownloadData(string.Format("{0}/tachographfiles/{1}", ConfigurationManager.AppSettings["ScaniaUrl"], scaniaFile.ID.ToString(CultureInfo.InvariantCulture)))));
 							// Invalid base64 throws here and ends the account before the timestamp
 							// is saved.
-							if (!WriteRemoteDownloadFile(accountName, scaniaFile.FileName, Convert.FromBase64String(file.FileData), scaniaAccount.Customer, scaniaAccount.OrganizationalUnitName))
+							if (!WriteRemoteDownloadFile(accountName, scaniaFile.FileName, Convert.FromBase64String(file.FileData), scaniaAccount.Customer, scaniaAccount.OrganizationalUnitName, scaniaFile.Timestamp, ref fileTimestamp))
 							{
 								break;
-							}
-							if (scaniaFile.Timestamp > fileTimestamp)
-							{
-								fileTimestamp = scaniaFile.Timestamp;
 							}
 						}
 						if (fileTimestamp > scaniaAccount.DownloadFileTimestamp)
@@ -467,13 +451,9 @@ namespace DRARERO.FileTransferService
 							break;
 						}
 						var fileData = httpClient.GetByteArrayAsync(string.Format("{0}/{1}/files/{2}", ConfigurationManager.AppSettings["OmniplusOnUrl"], kind, Uri.EscapeDataString((string) file.id))).GetAwaiter().GetResult();
-						if (!WriteRemoteDownloadFile(accountName, (string) file.fileName, fileData, omniplusOnAccount.Customer, omniplusOnAccount.OrganizationalUnitName))
+						if (!WriteRemoteDownloadFile(accountName, (string) file.fileName, fileData, omniplusOnAccount.Customer, omniplusOnAccount.OrganizationalUnitName, (uint) file.timestamp, ref fileTimestamp))
 						{
 							break;
-						}
-						if ((uint) file.timestamp > fileTimestamp)
-						{
-							fileTimestamp = (uint) file.timestamp;
 						}
 					}
 				}
@@ -487,10 +467,11 @@ namespace DRARERO.FileTransferService
 		}
 		/// <summary>
 		/// Wraps a file fetched from a remote-download account in a container and writes it into
-		/// the archive under a free name. Both outcomes are logged; only a written file lets the
-		/// caller move the account's timestamp on.
+		/// the archive under a free name. Both outcomes are logged; only a written file moves the
+		/// caller's timestamp on to the file's own, if that is later. On false the caller ends its
+		/// batch, so the file is fetched again in the next run.
 		/// </summary>
-		private bool WriteRemoteDownloadFile(string accountName, string fileName, byte[] fileData, int? customer, string organizationalUnitName)
+		private bool WriteRemoteDownloadFile(string accountName, string fileName, byte[] fileData, int? customer, string organizationalUnitName, uint timestamp, ref uint fileTimestamp)
 		{
 			var destinationFileName = fileName;
 			if (customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
@@ -518,6 +499,10 @@ namespace DRARERO.FileTransferService
 				return false;
 			}
 			EventLog.WriteEntry(string.Format("Die Datei \"{0}\" wurde erfolgreich vom {1} abgerufen und im Archiv unter \"{2}\" gespeichert.", fileName, accountName, archiveFilePath), EventLogEntryType.Information);
+			if (timestamp > fileTimestamp)
+			{
+				fileTimestamp = timestamp;
+			}
 			return true;
 		}
 		private static uint ToUnixTimestamp(DateTime dateTime)
