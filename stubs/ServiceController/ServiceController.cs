@@ -68,7 +68,7 @@ namespace System.ServiceProcess
                     path = Path.Combine(directory.FullName, ServiceExeFileName);
                     if (File.Exists(path))
                         return path;
-                    path = Path.Combine(directory.FullName, "004_DRAREROFileTransferService", "bin", "Debug", "net48", ServiceExeFileName);
+                    path = Path.Combine(directory.FullName, "DRARERO.FileTransferService", "bin", "Debug", "net48", ServiceExeFileName);
                     if (File.Exists(path))
                         return path;
                 }
