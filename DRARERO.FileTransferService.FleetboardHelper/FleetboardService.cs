@@ -97,17 +97,16 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
             byte[] downloadFile = null;
             serverFileName = null;
             fileAccessTimeServer = fileAccessTime;
-            var localDownloadType = downloadType;
-            var localfileAccessTime = fileAccessTime.AddSeconds(1);
+            var timeRangeBegin = fileAccessTime.AddSeconds(1);
             if (_downloadServiceInterfaceClient != null) {
                 try {
                     var request = new DownloadServiceReference.getDownloadData {
                                                                                    GetDownloadDataRequest = new DownloadServiceReference.GetDownloadDataRequestType {
                                                                                                                                                                         offset = itemOffset.ToString(System.Globalization.CultureInfo.InvariantCulture),
                                                                                                                                                                         limit = "1",
-                                                                                                                                                                        DownloadType = localDownloadType.ToString(),
+                                                                                                                                                                        DownloadType = downloadType.ToString(),
                                                                                                                                                                         TimeRange = new DownloadServiceReference.TPDate {
-                                                                                                                                                                                                                            Begin = localfileAccessTime.ToString("yyyy-MM-dd HH:mm:ss")
+                                                                                                                                                                                                                            Begin = timeRangeBegin.ToString("yyyy-MM-dd HH:mm:ss")
                                                                                                                                                                                                                         },
                                                                                                                                                                         AddFilesWithInvalidSignature = true,
                                                                                                                                                                         version = 11400
@@ -116,24 +115,19 @@ namespace DRARERO.FileTransferService.FleetboardHelper {
                     var response = _downloadServiceInterfaceClient.getDownloadData(request);
                     if (Convert.ToInt32(response.GetDownloadDataResponse.responseSize) == 1) {
                         var data = response.GetDownloadDataResponse.DownloadData[0];
-                        byte[] bFile = null;
-                        string localserverFileName = null;
-                        var localfileAccessTimeSever = Convert.ToDateTime(data.ServerTimestamp);
-                        var localLocalDownloadType = localDownloadType;
-                        switch (localLocalDownloadType) {
+                        var serverTimestamp = Convert.ToDateTime(data.ServerTimestamp);
+                        switch (downloadType) {
                             case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers:
-                                bFile = Convert.FromBase64String(data.DriverCardData);
-                                localserverFileName = $"C_{localfileAccessTimeSever:yyyyMMdd}_{localfileAccessTimeSever:HHmm}_{data.DriverNameID}.DDD";
+                                downloadFile = Convert.FromBase64String(data.DriverCardData);
+                                serverFileName = $"C_{serverTimestamp:yyyyMMdd}_{serverTimestamp:HHmm}_{data.DriverNameID}.DDD";
                                 break;
                             case global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Vehicles:
-                                bFile = Convert.FromBase64String(data.MassMemoryData);
-                                localserverFileName = $"M_{localfileAccessTimeSever:yyyyMMdd}_{localfileAccessTimeSever:HHmm}_{data.VehicleID}.DDD";
+                                downloadFile = Convert.FromBase64String(data.MassMemoryData);
+                                serverFileName = $"M_{serverTimestamp:yyyyMMdd}_{serverTimestamp:HHmm}_{data.VehicleID}.DDD";
                                 break;
                         }
 
-                        fileAccessTimeServer = localfileAccessTimeSever;
-                        serverFileName = localserverFileName;
-                        downloadFile = bFile;
+                        fileAccessTimeServer = serverTimestamp;
                     } else {
                         if (downloadType == global::FileTransferService.Core.Enums.FleetboardAccountDownloadType.Drivers) {
                             downloadTypeCardCount = itemOffset;
