@@ -35,21 +35,17 @@ namespace DRARERO.FileTransferService.Monitor
 			// the registry also has none, the text box keeps whatever it showed before.
 			if (string.IsNullOrEmpty(this.ServiceConfiguration.ArchivePath))
 			{
-				string text = this.RetrieveArchivePathFromRegistry();
-				if (text != null)
+				string archivePath = this.RetrieveArchivePathFromRegistry();
+				if (archivePath != null)
 				{
-					string text2 = text;
-					char directorySeparatorChar = Path.DirectorySeparatorChar;
 					// The separator is appended only when missing, so "C:\Data" and "C:\Data\"
 					// both become "C:\Data\AutoImport".
-					if (!text2.EndsWith(directorySeparatorChar.ToString(CultureInfo.InvariantCulture)))
+					if (!archivePath.EndsWith(Path.DirectorySeparatorChar.ToString(CultureInfo.InvariantCulture)))
 					{
-						string str = text;
-						directorySeparatorChar = Path.DirectorySeparatorChar;
-						text = str + directorySeparatorChar.ToString();
+						archivePath += Path.DirectorySeparatorChar.ToString();
 					}
-					text += "AutoImport";
-					this.ArchivePathTextEdit.Text = text;
+					archivePath += "AutoImport";
+					this.ArchivePathTextEdit.Text = archivePath;
 				}
 			}
 			else
@@ -107,39 +103,37 @@ namespace DRARERO.FileTransferService.Monitor
 
 		private string RetrieveArchivePathFromRegistry()
 		{
-			string result;
 			try
 			{
-				string text;
+				string path;
 				// Lookup order is "Anwendungsdaten" first, then "Verzeichnis". Registry.GetValue
 				// returns null for a missing key or value, which moves the search on to the second
 				// name.
 				if (this.Is32Bit)
 				{
-					text = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\ralrino\\drarero", "Anwendungsdaten", null);
+					path = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\ralrino\\drarero", "Anwendungsdaten", null);
 				}
 				else
 				{
-					text = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\ralrino\\drarero", "Anwendungsdaten", null);
+					path = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\ralrino\\drarero", "Anwendungsdaten", null);
 				}
-				if (text == null)
+				if (path == null)
 				{
 					if (this.Is32Bit)
 					{
-						text = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\ralrino\\drarero", "Verzeichnis", null);
+						path = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\ralrino\\drarero", "Verzeichnis", null);
 					}
 					else
 					{
-						text = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\ralrino\\drarero", "Verzeichnis", null);
+						path = (string)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Wow6432Node\\ralrino\\drarero", "Verzeichnis", null);
 					}
 				}
-				result = text;
+				return path;
 			}
 			catch
 			{
-				result = null;
+				return null;
 			}
-			return result;
 		}
 
 		private void SaveServiceConfiguration()
@@ -417,14 +411,12 @@ namespace DRARERO.FileTransferService.Monitor
 		{
 			// This returns true only when the current user is already in the Administrators role.
 			// A null identity returns false without asking.
-			WindowsIdentity current = WindowsIdentity.GetCurrent();
-			if (current == null)
+			WindowsIdentity identity = WindowsIdentity.GetCurrent();
+			if (identity == null)
 			{
 				return false;
 			}
-			WindowsPrincipal windowsPrincipal = new WindowsPrincipal(current);
-			bool flag = windowsPrincipal.IsInRole(WindowsBuiltInRole.Administrator);
-			if (flag)
+			if (new WindowsPrincipal(identity).IsInRole(WindowsBuiltInRole.Administrator))
 			{
 				return true;
 			}
