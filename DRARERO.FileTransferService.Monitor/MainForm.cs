@@ -411,8 +411,7 @@ namespace DRARERO.FileTransferService.Monitor
         {
             if (InvokeRequired)
             {
-                object[] args = new object[] { textEdit, text };
-                BeginInvoke(new SetTextEditTextDelegate(SetTextEditText), args);
+                BeginInvoke(new SetTextEditTextDelegate(SetTextEditText), textEdit, text);
             }
             else
                 textEdit.Text = text;
@@ -426,8 +425,7 @@ namespace DRARERO.FileTransferService.Monitor
         {
             if (InvokeRequired)
             {
-                object[] args = new object[] { simpleButton, enabled };
-                BeginInvoke(new SetSimpleButtonEnabledDelegate(SetSimpleButtonEnabled), args);
+                BeginInvoke(new SetSimpleButtonEnabledDelegate(SetSimpleButtonEnabled), simpleButton, enabled);
             }
             else
                 simpleButton.Enabled = enabled;
