@@ -105,7 +105,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M1_OpenCreatesTheMissingSettingsFileAndShowsIt()
+        public void OpenCreatesTheMissingSettingsFileAndShowsIt()
         {
             OnForm(form =>
             {
@@ -118,7 +118,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M2_CommonSettingsAreSaved()
+        public void CommonSettingsAreSaved()
         {
             OnForm(form =>
             {
@@ -145,7 +145,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M3_ListRowsAreAddedEditedRemovedAndSaved()
+        public void ListRowsAreAddedEditedRemovedAndSaved()
         {
             OnForm(form =>
             {
@@ -173,7 +173,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M4_StartRestartAndStopDriveTheService()
+        public void StartRestartAndStopDriveTheService()
         {
             OnForm(form =>
             {
@@ -190,7 +190,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M5_ReceiverSwitchesGroupsAndColumnsAndGridsMaskSecrets()
+        public void ReceiverSwitchesGroupsAndColumnsAndGridsMaskSecrets()
         {
             string[] switchedViews = { "DtcoTerminals", "IndoorTerminals", "Folders", "FleetboardAccounts", "FtpServers", "LostAndFoundAccounts", "TachoEasyAccounts", "DrivingLicenseInspectionAccounts", "ManRioAccounts", "VolvoAccounts", "UbinamAccounts", "ScaniaAccounts" };
             OnForm(form =>
@@ -220,7 +220,7 @@ namespace DRARERO.FileTransferService.Tests
         }
 
         [Fact]
-        public void M6_MinimiseOrDeclinedCloseHidesToTrayAndTrayClickShows()
+        public void MinimiseOrDeclinedCloseHidesToTrayAndTrayClickShows()
         {
             bool trayIconDisposed = false;
             OnForm(form =>
