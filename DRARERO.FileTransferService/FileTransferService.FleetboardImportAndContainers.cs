@@ -57,9 +57,9 @@ namespace DRARERO.FileTransferService
       // A pending stop skips the whole import before any login happens.
       if (FileTransferServiceWorkerThreadStop)
         return;
-      bool flag;
-      DateTime utc = default(DateTime);
-      string str = null;
+      bool download;
+      DateTime fileTimestamp = default(DateTime);
+      string fileName = null;
       try
       {
         try
@@ -75,84 +75,82 @@ namespace DRARERO.FileTransferService
                 try
                 {
                   // Every enum value is checked against the account's DownloadType mask. Only
-                  // values mapped to card or mass data set flag and are downloaded.
-                  foreach (FleetboardAccountDownloadType accountDownloadType1 in Enum.GetValues(typeof (FleetboardAccountDownloadType)))
+                  // values mapped to card or mass data set the download flag and are downloaded.
+                  foreach (FleetboardAccountDownloadType downloadType in Enum.GetValues(typeof (FleetboardAccountDownloadType)))
                   {
-                    flag = false;
-                    DateTime dateTime1 = DateTime.MinValue;
-                    FleetboardAccountDownloadType accountDownloadType2 = accountDownloadType1;
-                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.Drivers)
+                    download = false;
+                    DateTime lastDataAccess = DateTime.MinValue;
+                    if ((fleetboardAccount.DownloadType & downloadType) == FleetboardAccountDownloadType.Drivers)
                     {
-                      dateTime1 = fleetboardAccount.LastCardDataAccess;
-                      flag = true;
+                      lastDataAccess = fleetboardAccount.LastCardDataAccess;
+                      download = true;
                     }
-                    if ((fleetboardAccount.DownloadType & accountDownloadType1) == FleetboardAccountDownloadType.Vehicles)
+                    if ((fleetboardAccount.DownloadType & downloadType) == FleetboardAccountDownloadType.Vehicles)
                     {
-                      dateTime1 = fleetboardAccount.LastMassDataAccess;
-                      flag = true;
+                      lastDataAccess = fleetboardAccount.LastMassDataAccess;
+                      download = true;
                     }
-                    if (dateTime1 < DateTime.MinValue)
-                      dateTime1 = DateTime.MinValue;
-                    if (flag)
+                    if (lastDataAccess < DateTime.MinValue)
+                      lastDataAccess = DateTime.MinValue;
+                    if (download)
                     {
-                      byte[] buffer;
-                      // DownloadNext returns null once nothing is left for this type. It fills utc
-                      // and str with the timestamp and name of the file it returns, so both are
-                      // read only after a non-null result.
-                      while ((buffer = FleetboardService.DownloadNext(accountDownloadType2, dateTime1, out utc, out str)) != null)
+                      byte[] fileData;
+                      // DownloadNext returns null once nothing is left for this type. It fills
+                      // fileTimestamp and fileName with the timestamp and name of the file it
+                      // returns, so both are read only after a non-null result.
+                      while ((fileData = FleetboardService.DownloadNext(downloadType, lastDataAccess, out fileTimestamp, out fileName)) != null)
                       {
                         // A stop request returns from inside the try, so the finally block still
                         // closes the download session. The configuration save below is skipped for
                         // this account.
                         if (FileTransferServiceWorkerThreadStop)
                           return;
-                        if (buffer != null && str != "")
+                        if (fileData != null && fileName != "")
                         {
                           if (fleetboardAccount.Customer.HasValue && ServiceConfiguration.FileReceiver == FileReceiverType.Original)
-                            str = string.Format("{0:0000}_{1}", fleetboardAccount.Customer.Value, str);
-                          DateTime dateTime2 = utc;
+                            fileName = string.Format("{0:0000}_{1}", fleetboardAccount.Customer.Value, fileName);
                           string containerFileName;
                           byte[] containerFileContent;
                           // The module number is always 0 for files fetched here.
-                          CreateContainerFile(SerialNumber, fleetboardAccount.FleetName, GetNormalizedFileName(str), buffer, out containerFileName, out containerFileContent, 0U, fleetboardAccount.OrganizationalUnitName);
+                          CreateContainerFile(SerialNumber, fleetboardAccount.FleetName, GetNormalizedFileName(fileName), fileData, out containerFileName, out containerFileContent, 0U, fleetboardAccount.OrganizationalUnitName);
                           // A container that could not be made is logged there and skipped here.
                           if (containerFileName == null)
                             continue;
-                          string path = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), containerFileName);
+                          string archiveFilePath = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), containerFileName);
                           int num = 1;
                           // Existing files are never overwritten. A counter suffix "(1)", "(2)",
                           // ... is tried until a free name is found.
-                          while (File.Exists(path))
+                          while (File.Exists(archiveFilePath))
                           {
-                            path = string.Format("{0}{1}({2}){3}", ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), Path.GetFileNameWithoutExtension(containerFileName), num, Path.GetExtension(containerFileName));
+                            archiveFilePath = string.Format("{0}{1}({2}){3}", ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), Path.GetFileNameWithoutExtension(containerFileName), num, Path.GetExtension(containerFileName));
                             ++num;
                           }
                           try
                           {
-                            File.WriteAllBytes(path, containerFileContent);
+                            File.WriteAllBytes(archiveFilePath, containerFileContent);
                           }
                           catch (Exception ex)
                           {
-                            EventLog.WriteEntry(string.Format("Fehler beim Speichern der vom Fleetboard-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", fleetboardAccount.FleetName, str, path, ex.Message), EventLogEntryType.Error);
+                            EventLog.WriteEntry(string.Format("Fehler beim Speichern der vom Fleetboard-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", fleetboardAccount.FleetName, fileName, archiveFilePath, ex.Message), EventLogEntryType.Error);
                             continue;
                           }
-                          EventLog.WriteEntry(string.Format("Die Datei \"{0}\" wurde erfolgreich vom Fleetboard-Konto \"{1}\" abgerufen und im Archiv unter \"{2}\" gespeichert.", str, fleetboardAccount.FleetName, path), EventLogEntryType.Information);
+                          EventLog.WriteEntry(string.Format("Die Datei \"{0}\" wurde erfolgreich vom Fleetboard-Konto \"{1}\" abgerufen und im Archiv unter \"{2}\" gespeichert.", fileName, fleetboardAccount.FleetName, archiveFilePath), EventLogEntryType.Information);
                           // The progress timestamp for a type moves only after its file has been
                           // written. A failed write continues with the next file and leaves the
                           // timestamp as it was for that file.
-                          if (accountDownloadType1 == FleetboardAccountDownloadType.Drivers)
-                            fleetboardAccount.LastCardDataAccess = dateTime2;
+                          if (downloadType == FleetboardAccountDownloadType.Drivers)
+                            fleetboardAccount.LastCardDataAccess = fileTimestamp;
                           else
-                            fleetboardAccount.LastMassDataAccess = dateTime2;
+                            fleetboardAccount.LastMassDataAccess = fileTimestamp;
                         }
                       }
                       // A non-empty last error means the download loop ended on a failure rather
                       // than on exhaustion. The file name falls back to the type name when no file
                       // was returned.
                       if (FleetboardService.GetLastError() != "")
-                        EventLog.WriteEntry(string.Format("Fehler beim Download \"{0}\" vom Fleetboard \"{1}\":\n{2}", str ?? accountDownloadType1.ToString(), fleetboardAccount.FleetName, FleetboardService.GetLastError()), EventLogEntryType.Error);
+                        EventLog.WriteEntry(string.Format("Fehler beim Download \"{0}\" vom Fleetboard \"{1}\":\n{2}", fileName ?? downloadType.ToString(), fleetboardAccount.FleetName, FleetboardService.GetLastError()), EventLogEntryType.Error);
                       else if (FleetboardService.FilesDownloadFinished)
-                        EventLog.WriteEntry(string.Format("{1} {0}-Datei(en) vom Fleetboard \"{2}\":\nErfolgreich runtergelden.", accountDownloadType1, FleetboardService.DownloadsCount(accountDownloadType1), fleetboardAccount.FleetName), EventLogEntryType.Information);
+                        EventLog.WriteEntry(string.Format("{1} {0}-Datei(en) vom Fleetboard \"{2}\":\nErfolgreich runtergelden.", downloadType, FleetboardService.DownloadsCount(downloadType), fleetboardAccount.FleetName), EventLogEntryType.Information);
                     }
                   }
                   // LastAccess is updated only when all download types finished without an
