@@ -243,12 +243,12 @@ namespace DRARERO.FileTransferService
         }
         // FileSize is the uncompressed byte count of the data file. ArchiveDate is the current UTC
         // time formatted as yyyyMMddHHmmss.
-        string containerFileContentTemp = string.Format("[Main]\r\nSerialNumber={0}\r\nComputername={1}\r\nArchiver={2}\r\nArchiverVersion={3}\r\nModulNumber={4}\r\nZipVersion={5}\r\n\r\n[DRARERO-WEB]\r\nOrganizationalUnitName={10}\r\n\r\n[File1]\r\nName={6}\r\nFiletype={7}\r\nFileSize={8}\r\nSerialNumber={0}\r\nComputername={1}\r\nArchiveDate={9:yyyyMMddHHmmss}\r\nArchiver={2}\r\nArchiverVersion={3}\r\nModulNumber={4}"
+        string tableOfContents = string.Format("[Main]\r\nSerialNumber={0}\r\nComputername={1}\r\nArchiver={2}\r\nArchiverVersion={3}\r\nModulNumber={4}\r\nZipVersion={5}\r\n\r\n[DRARERO-WEB]\r\nOrganizationalUnitName={10}\r\n\r\n[File1]\r\nName={6}\r\nFiletype={7}\r\nFileSize={8}\r\nSerialNumber={0}\r\nComputername={1}\r\nArchiveDate={9:yyyyMMddHHmmss}\r\nArchiver={2}\r\nArchiverVersion={3}\r\nModulNumber={4}"
                                               , serialNumber, terminalName, "DRARERO-FTS", Application.ProductVersion, moduleNumber, Assembly.Load("ICSharpCode.SharpZipLib").GetName().Version, fileName, type, fileContent.Length, DateTime.UtcNow, organizationalUnitName);
 
         // Encoding.Default is the machine's ANSI code page, so non-ASCII characters in the
         // terminal or unit name are encoded according to the host locale.
-        StreamUtils.Copy(new MemoryStream(Encoding.Default.GetBytes(containerFileContentTemp)), containerFile, buffer);
+        StreamUtils.Copy(new MemoryStream(Encoding.Default.GetBytes(tableOfContents)), containerFile, buffer);
         containerFile.Finish();
         // Finish writes the zip central directory. The buffer is read only after that, so the
         // bytes form a complete archive.
@@ -270,18 +270,18 @@ namespace DRARERO.FileTransferService
         // A bare extension such as "AAA" is given its leading dot.
         if (!extension.StartsWith("."))
           extension = "." + extension;
-        string path1 = Path.ChangeExtension(path, extension);
+        string archiveFilePath = Path.ChangeExtension(path, extension);
         int num = 1;
-        while (File.Exists(path1))
+        while (File.Exists(archiveFilePath))
         {
-          path1 = string.Format("{0}{1}({2}){3}", ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), Path.GetFileNameWithoutExtension(path), num, Path.GetExtension(path1));
+          archiveFilePath = string.Format("{0}{1}({2}){3}", ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), Path.GetFileNameWithoutExtension(path), num, Path.GetExtension(archiveFilePath));
           ++num;
         }
-        File.Move(path, path1);
+        File.Move(path, archiveFilePath);
         // The last-write time is set to the move time, so the file's age reflects when it was
         // archived rather than when it was created.
-        File.SetLastWriteTime(path1, DateTime.Now);
-        return path1;
+        File.SetLastWriteTime(archiveFilePath, DateTime.Now);
+        return archiveFilePath;
       }
       catch (Exception ex)
       {
@@ -361,20 +361,19 @@ namespace DRARERO.FileTransferService
       {
         case ProxyType.WebbrowserProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
-          IWebProxy defaultWebProxy1 = DefaultWebProxy;
           // In Auto mode the proxy is authenticated with the credentials of the account the
           // service runs as.
-          defaultWebProxy1.Credentials = CredentialCache.DefaultCredentials;
-          WebRequest.DefaultWebProxy = defaultWebProxy1;
+          DefaultWebProxy.Credentials = CredentialCache.DefaultCredentials;
+          WebRequest.DefaultWebProxy = DefaultWebProxy;
           break;
         case ProxyType.CustomProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
-          WebProxy webProxy1 = new WebProxy(ServiceConfiguration.Proxy.Address, (int)ServiceConfiguration.Proxy.Port);
+          WebProxy webProxy = new WebProxy(ServiceConfiguration.Proxy.Address, ServiceConfiguration.Proxy.Port);
           // Credentials are attached only when a user or a password is configured. Otherwise the
           // proxy is contacted anonymously.
           if (!string.IsNullOrEmpty(ServiceConfiguration.Proxy.User) || !string.IsNullOrEmpty(ServiceConfiguration.Proxy.Password))
-            webProxy1.Credentials = new NetworkCredential(ServiceConfiguration.Proxy.User, ServiceConfiguration.Proxy.Password);
-          WebRequest.DefaultWebProxy = webProxy1;
+            webProxy.Credentials = new NetworkCredential(ServiceConfiguration.Proxy.User, ServiceConfiguration.Proxy.Password);
+          WebRequest.DefaultWebProxy = webProxy;
           break;
         default:
           basicHttpBinding.UseDefaultWebProxy = false;
@@ -386,10 +385,10 @@ namespace DRARERO.FileTransferService
 
     private WebServiceHelper.FileTransferWebServiceReference.FileTransferWebServiceSoapClient GetConfiguredFileTransferWebServiceSoapClient()
     {
-      string str = ServiceConfiguration.WebService.URL;
-      if (str.LastIndexOf('/') == str.Length - 1)
-        str = str.Remove(str.LastIndexOf('/'), 1);
-      EndpointAddress remoteAddress = new EndpointAddress(str + "/Services/FileTransferWebService.asmx");
+      string url = ServiceConfiguration.WebService.URL;
+      if (url.LastIndexOf('/') == url.Length - 1)
+        url = url.Remove(url.LastIndexOf('/'), 1);
+      EndpointAddress remoteAddress = new EndpointAddress(url + "/Services/FileTransferWebService.asmx");
       BasicHttpBinding basicHttpBinding = new BasicHttpBinding()
       {
         Name = "FileTransferWebServiceSoap",
@@ -432,16 +431,15 @@ namespace DRARERO.FileTransferService
       {
         case ProxyType.WebbrowserProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
-          IWebProxy defaultWebProxy1 = DefaultWebProxy;
-          defaultWebProxy1.Credentials = CredentialCache.DefaultCredentials;
-          WebRequest.DefaultWebProxy = defaultWebProxy1;
+          DefaultWebProxy.Credentials = CredentialCache.DefaultCredentials;
+          WebRequest.DefaultWebProxy = DefaultWebProxy;
           break;
         case ProxyType.CustomProxy:
           basicHttpBinding.UseDefaultWebProxy = true;
-          WebProxy webProxy1 = new WebProxy(ServiceConfiguration.Proxy.Address, (int)ServiceConfiguration.Proxy.Port);
+          WebProxy webProxy = new WebProxy(ServiceConfiguration.Proxy.Address, ServiceConfiguration.Proxy.Port);
           if (!string.IsNullOrEmpty(ServiceConfiguration.Proxy.User) || !string.IsNullOrEmpty(ServiceConfiguration.Proxy.Password))
-            webProxy1.Credentials = new NetworkCredential(ServiceConfiguration.Proxy.User, ServiceConfiguration.Proxy.Password);
-          WebRequest.DefaultWebProxy = webProxy1;
+            webProxy.Credentials = new NetworkCredential(ServiceConfiguration.Proxy.User, ServiceConfiguration.Proxy.Password);
+          WebRequest.DefaultWebProxy = webProxy;
           break;
         default:
           basicHttpBinding.UseDefaultWebProxy = false;
