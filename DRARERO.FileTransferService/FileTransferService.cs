@@ -56,7 +56,7 @@ namespace DRARERO.FileTransferService
             InitializeComponent();
 
             // automatische Berücksichtigung von TLS-1.2
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 /* 3072 */;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             DefaultWebProxy = WebRequest.DefaultWebProxy;
         }
 
@@ -166,11 +166,11 @@ namespace DRARERO.FileTransferService
                     try
                     {
                         // A file that does not load leaves the settings loaded before in place.
-                        var serviceConfiguration = fileTransferService.ServiceConfiguration;
+                        var previousServiceConfiguration = fileTransferService.ServiceConfiguration;
                         fileTransferService.LoadServiceConfiguration();
                         if (fileTransferService.ServiceConfiguration == null)
                         {
-                            fileTransferService.ServiceConfiguration = serviceConfiguration;
+                            fileTransferService.ServiceConfiguration = previousServiceConfiguration;
                             throw new Exception("Die Struktur der Datei ist ungültig.");
                         }
                         fileTransferService.ServiceConfigurationLastWriteTime = File.GetLastWriteTime(fileTransferService.ServiceConfigurationFileName);
@@ -260,7 +260,6 @@ namespace DRARERO.FileTransferService
                 var customerName = peltalorAccount.CustomerName;
                 var username = peltalorAccount.UserName;
                 var password = peltalorAccount.Password;
-                var organizationalUnitName = peltalorAccount.OrganizationalUnitName;
 
                 List<Drivercard> drivercards = null;
                 List<TachoDownload> tachoDownloads = null;
@@ -279,21 +278,21 @@ namespace DRARERO.FileTransferService
 
                         // The returned XML is written to a temp file and read back with an
                         // XmlSerializer rooted at "Drivercards". The name has second resolution.
-                        var XmlTempfileName = Path.Combine(TempDirectory, $@"PeltalorXML_{DateTime.UtcNow.ToString("yyyyMMddHHmmss")}");
-                        var xmlTextWriter = new System.Xml.XmlTextWriter(XmlTempfileName, Encoding.Unicode);
+                        var xmlTempFileName = Path.Combine(TempDirectory, $@"PeltalorXML_{DateTime.UtcNow.ToString("yyyyMMddHHmmss")}");
+                        var xmlTextWriter = new System.Xml.XmlTextWriter(xmlTempFileName, Encoding.Unicode);
                         xmlTextWriter.Formatting = System.Xml.Formatting.Indented;
                         xml.WriteTo(xmlTextWriter);
                         xmlTextWriter.Close();
 
-                        using (var xmlFileStream = new FileStream(XmlTempfileName, FileMode.Open))
+                        using (var xmlFileStream = new FileStream(xmlTempFileName, FileMode.Open))
                         {
-                            var xml_deserializer_drivercards = new System.Xml.Serialization.XmlSerializer(
+                            var drivercardsSerializer = new System.Xml.Serialization.XmlSerializer(
                                 typeof(List<Drivercard>),
                                 new System.Xml.Serialization.XmlRootAttribute("Drivercards"));
-                            drivercards = (List<Drivercard>)xml_deserializer_drivercards.Deserialize(xmlFileStream);
+                            drivercards = (List<Drivercard>)drivercardsSerializer.Deserialize(xmlFileStream);
                         }
 
-                        File.Delete(XmlTempfileName);
+                        File.Delete(xmlTempFileName);
 
                         // This runs in the same try as the driver-card request. If that request or
                         // its parsing throws, tachoDownloads stays null and no vehicle files are
@@ -308,7 +307,7 @@ namespace DRARERO.FileTransferService
 
                 // Only IDs whose container was written go into this list. Reporting them as
                 // exported happens after both loops.
-                var exportedIds = new List<int>();
+                var exportedDrivercardIds = new List<int>();
                 if (drivercards != null && drivercards.Count > 0)
                 {
                     foreach (var drivercard in drivercards)
@@ -318,10 +317,9 @@ namespace DRARERO.FileTransferService
 
                         try
                         {
-                            var base64String = drivercard.CardImage;
                             // Invalid or missing Base64 throws here. Only this card is skipped and
                             // logged; it is not reported as exported.
-                            content = Convert.FromBase64String(base64String);
+                            content = Convert.FromBase64String(drivercard.CardImage);
 
                             var fileTimestamp = DateTime.Parse(drivercard.UploadDate);
                             // The name is the upload date and time, the first letter of the last name,
@@ -362,7 +360,7 @@ namespace DRARERO.FileTransferService
                                 File.WriteAllBytes(filePath, containerData);
                                 // The ID is recorded only after the write succeeds. A failed write
                                 // skips both the ID and the success log entry.
-                                exportedIds.Add(Convert.ToInt32(drivercard.UniqueID));
+                                exportedDrivercardIds.Add(Convert.ToInt32(drivercard.UniqueID));
                             }
                             catch (Exception ex)
                             {
@@ -375,7 +373,7 @@ namespace DRARERO.FileTransferService
                     }
                 }
 
-                var exportedIds2 = new List<int>();
+                var exportedTachoDownloadIds = new List<int>();
                 if (tachoDownloads != null && tachoDownloads.Count > 0)
                 {
                     foreach (var tachoDownload in tachoDownloads)
@@ -385,8 +383,7 @@ namespace DRARERO.FileTransferService
 
                         try
                         {
-                            var base64String = tachoDownload.EncodedData;
-                            content = Convert.FromBase64String(base64String);
+                            content = Convert.FromBase64String(tachoDownload.EncodedData);
 
                             // Here UploadDate is already a DateTime. The driver-card timestamp is
                             // parsed from a string with the current culture.
@@ -421,7 +418,7 @@ namespace DRARERO.FileTransferService
                             try
                             {
                                 File.WriteAllBytes(filePath, containerData);
-                                exportedIds2.Add(Convert.ToInt32(tachoDownload.Id));
+                                exportedTachoDownloadIds.Add(Convert.ToInt32(tachoDownload.Id));
                             }
                             catch (Exception ex)
                             {
@@ -440,13 +437,13 @@ namespace DRARERO.FileTransferService
                 {
                     try
                     {
-                        foreach (int exportId in exportedIds)
+                        foreach (int exportId in exportedDrivercardIds)
                         {
                             client.MarkDrivercardAsExported(customerName, username, password, exportId);
 
                         }
 
-                        foreach (int exportId in exportedIds2)
+                        foreach (int exportId in exportedTachoDownloadIds)
                         {
                             client.MarkTachoAsExported(customerName, username, password, exportId);
                         }
