@@ -56,7 +56,7 @@ namespace DRARERO.FileTransferService
 			{
 				// Seconds since 1970-01-01, the same scale as the stored timestamp and as
 				// licenseCheckInfo.TimeStamp.
-				uint endTime = (uint) DateTime.Now.Subtract(new DateTime(1970, 1, 1)).TotalSeconds;
+				uint endTime = (uint) DateTime.Now.Subtract(UnixEpoch).TotalSeconds;
 				var configurationUpdated = false;
 				using (var fsCheckSvcSoapClient = GetConfiguredFsCheckSvcSoapClient())
 				{
@@ -81,7 +81,7 @@ namespace DRARERO.FileTransferService
 					}
 					foreach (var licenseCheckInfo in licenseCheckInfos.Checks)
 					{
-						var licenseCheckInfoDateTime = new DateTime(1970, 1, 1).AddSeconds(licenseCheckInfo.TimeStamp);
+						var licenseCheckInfoDateTime = UnixEpoch.AddSeconds(licenseCheckInfo.TimeStamp);
 						// The seal number arrives as colon-separated hex and is stored with its
 						// byte order reversed. For example, "04:A1:B2" becomes "04A1B2", then
 						// bytes 04 A1 B2, then B2 A1 04, then "B2A104". A non-hex character throws
@@ -254,13 +254,11 @@ namespace DRARERO.FileTransferService
 							string containerFileName;
 							byte[] containerFileData;
 							var serialNumber = SerialNumber;
-							var machineName = Environment.MachineName;
-							var normalizedFileName = GetNormalizedFileName(fileName);
 							// Invalid base64 throws here. The catch below then ends the remaining
 							// files, and the index save is skipped.
 							var fileContents = Convert.FromBase64String((string) file.fileData);
 							// ReSharper disable once RedundantArgumentDefaultValue
-							CreateContainerFile(serialNumber, machineName, normalizedFileName, fileContents, out containerFileName, out containerFileData, moduleNumber, lostAndFoundAccount.OrganizationalUnitName);
+							CreateContainerFile(serialNumber, Environment.MachineName, GetNormalizedFileName(fileName), fileContents, out containerFileName, out containerFileData, moduleNumber, lostAndFoundAccount.OrganizationalUnitName);
 							var archiveFilePath = Path.Combine(Configuration.ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(ServiceName), containerFileName);
 							var fileVersion = 1;
 							while (File.Exists(archiveFilePath))
