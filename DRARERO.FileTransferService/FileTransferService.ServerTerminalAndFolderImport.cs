@@ -150,13 +150,13 @@ namespace DRARERO.FileTransferService
 
 			try
 			{
-				foreach (var SftpServer in ServiceConfiguration.SftpServers)
+				foreach (var sftpServer in ServiceConfiguration.SftpServers)
 				{
 					if (FileTransferServiceWorkerThreadStop)
 					{
 						return;
 					}
-					ImportSftpServerFiles(SftpServer);
+					ImportSftpServerFiles(sftpServer);
 				}
 			}
 			catch (Exception exc)

@@ -18,7 +18,7 @@ using ServiceConfiguration = DRARERO.FileTransferService.Configuration.ServiceCo
 using FileTransferWebServiceSoap = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.FileTransferWebServiceSoap;
 using FileTransferWebServiceSoapClient = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.FileTransferWebServiceSoapClient;
 using SessionToken = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.SessionToken;
-using SessionTokenStatus = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.SessionStatus;
+using SessionStatus = DRARERO.FileTransferService.WebServiceHelper.FileTransferWebServiceReference.SessionStatus;
 
 namespace DRARERO.FileTransferService
 {
@@ -109,29 +109,29 @@ namespace DRARERO.FileTransferService
                                 fileName = String.Format("{0:0000}_{1}", ubinamAccount.Customer.Value, fileName);
                             }
 
-                            string fileNamePart;
-                            byte[] fileDataPart;
-                            this.CreateContainerFile(this.SerialNumber, Environment.MachineName, GetNormalizedFileName(fileName), Convert.FromBase64String((string)file.fileData), out fileNamePart, out fileDataPart, ModuleNumberExternalRemoteDownloadApiImport, ubinamAccount.OrganizationalUnitName);
+                            string containerFileName;
+                            byte[] containerFileData;
+                            this.CreateContainerFile(this.SerialNumber, Environment.MachineName, GetNormalizedFileName(fileName), Convert.FromBase64String((string)file.fileData), out containerFileName, out containerFileData, ModuleNumberExternalRemoteDownloadApiImport, ubinamAccount.OrganizationalUnitName);
 
-                            string archiveFileName = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(this.ServiceName), fileNamePart);
+                            string archiveFilePath = Path.Combine(ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(this.ServiceName), containerFileName);
                             int counter = 1;
-                            while (File.Exists(archiveFileName))
+                            while (File.Exists(archiveFilePath))
                             {
-                                archiveFileName = String.Format("{0}{1}({2}){3}",
+                                archiveFilePath = String.Format("{0}{1}({2}){3}",
                                     ServiceConfiguration.GetServiceApplicationDataArchiveFolderPath(this.ServiceName),
-                                    Path.GetFileNameWithoutExtension(fileNamePart),
+                                    Path.GetFileNameWithoutExtension(containerFileName),
                                     counter,
-                                    Path.GetExtension(fileNamePart));
+                                    Path.GetExtension(containerFileName));
                                 counter++;
                             }
 
                             try
                             {
-                                File.WriteAllBytes(archiveFileName, fileDataPart);
+                                File.WriteAllBytes(archiveFilePath, containerFileData);
                             }
                             catch (Exception e)
                             {
-                                this.EventLog.WriteEntry(String.Format("Fehler beim Speichern der vom Ubinam-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", ubinamAccount.User, (string)file.fileName, archiveFileName, e.Message), EventLogEntryType.Error);
+                                this.EventLog.WriteEntry(String.Format("Fehler beim Speichern der vom Ubinam-Konto \"{0}\" abgerufenen Datei \"{1}\" im Archiv unter \"{2}\":\n{3}", ubinamAccount.User, (string)file.fileName, archiveFilePath, e.Message), EventLogEntryType.Error);
                                 // A failed write ends the batch, so lastFileIndex stays before
                                 // this file and it is fetched again in the next run.
                                 break;
@@ -141,7 +141,7 @@ namespace DRARERO.FileTransferService
                             // the idx of the last file saved, not the highest idx the server
                             // reported.
                             lastFileIndex = (int)file.idx;
-                            this.EventLog.WriteEntry(String.Format("Die Datei \"{0}\" wurde erfolgreich vom Ubinam-Konto \"{1}\" abgerufen und im Archiv unter \"{2}\" gespeichert.", (string)file.fileName, ubinamAccount.User, archiveFileName), EventLogEntryType.Information);
+                            this.EventLog.WriteEntry(String.Format("Die Datei \"{0}\" wurde erfolgreich vom Ubinam-Konto \"{1}\" abgerufen und im Archiv unter \"{2}\" gespeichert.", (string)file.fileName, ubinamAccount.User, archiveFilePath), EventLogEntryType.Information);
                         }
 
                         // FileIndex is saved only when at least one file was archived in this run.
@@ -297,7 +297,7 @@ namespace DRARERO.FileTransferService
                             {
                                 // A token can come back without an exception and still not be
                                 // authenticated. Its status is logged instead of sending files.
-                                if (sessionToken.SessionStatus == SessionTokenStatus.Authenticated)
+                                if (sessionToken.SessionStatus == SessionStatus.Authenticated)
                                 {
                                     foreach (string zacFileFullPath in zacFileFullPathList)
                                     {

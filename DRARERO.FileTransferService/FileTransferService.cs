@@ -418,7 +418,7 @@ namespace DRARERO.FileTransferService
                             try
                             {
                                 File.WriteAllBytes(filePath, containerData);
-                                exportedTachoDownloadIds.Add(Convert.ToInt32(tachoDownload.Id));
+                                exportedTachoDownloadIds.Add(tachoDownload.Id);
                             }
                             catch (Exception ex)
                             {
