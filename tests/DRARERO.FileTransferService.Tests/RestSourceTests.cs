@@ -1,4 +1,4 @@
-// Jobs S7 LOSTnFOUND, S10 TachoEasy, S12 MAN RIO, S13 Volvo, S14 Ubinam, S15 Scania and S16 OMNIplus ON
+// The LOSTnFOUND, TachoEasy, MAN RIO, Volvo, Ubinam, Scania and OMNIplus ON imports
 // against their stand-ins in stubs/servers/. The imports read their base addresses from appSettings, which
 // xunit (-noappdomain) does not load from the service's config: each test adds them to the one Mono caches.
 using System;

@@ -24,7 +24,7 @@ namespace DRARERO.FileTransferService.Tests
 
         private static string[] Names(string folder) => Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray();
 
-        // S1: start without a settings file, pick up an edit of the file, keep the settings when an edit does not load, stop.
+        // Start without a settings file, pick up an edit of the file, keep the settings when an edit does not load, stop.
         [Fact]
         public void StartWritesAndUsesDefaultsReloadsEditsAndStops()
         {
@@ -57,7 +57,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S2: folder import with customer prefix; a folder equal to the archive path is skipped.
+        // Folder import with customer prefix; a folder equal to the archive path is skipped.
         [Fact]
         public void FolderImportArchivesKnownFilesAndSkipsTheArchiveFolder()
         {
@@ -80,7 +80,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S18: receiver Original copies each container into ArchivePath under a free name and marks it .AAA.
+        // Receiver Original copies each container into ArchivePath under a free name and marks it .AAA.
         [Fact]
         public void TransferCopiesContainersToTheAutoImportFolderAndMarksThemSent()
         {
@@ -99,7 +99,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S20: sent files older than DeleteInterval days are deleted; 0 turns this off.
+        // Sent files older than DeleteInterval days are deleted; 0 turns this off.
         [Fact]
         public void DeleteRemovesOldSentFilesOnly()
         {

@@ -1,4 +1,4 @@
-// Jobs S6 Fleetboard, S11 driving-licence checks, S17 Peltalor and S19 web receiver against the SOAP stand-ins
+// Fleetboard, driving-licence checks, Peltalor and the web receiver against the SOAP stand-ins
 // in stubs/servers/. The clients read their endpoints from the service's app config, which xunit (-noappdomain)
 // does not load: each test runs in an AppDomain whose configuration file is the service's
 // DRARERO.FileTransferService.exe.config with every 127.0.0.1 address moved to the stand-in's free port.

@@ -11,7 +11,7 @@ using Xunit;
 namespace DRARERO.FileTransferService.Tests
 {
     /// <summary>
-    /// S3, S4, S5, S8, S9 against the real FTP and SFTP servers (stubs/ftp, stubs/sftp) and the terminal
+    /// Terminal, FTP and SFTP imports against the real FTP and SFTP servers (stubs/ftp, stubs/sftp) and the terminal
     /// stand-ins (stubs/terminals), each started on a free loopback port and stopped after the test.
     /// </summary>
     public class TerminalServerTests : IDisposable
@@ -36,7 +36,7 @@ namespace DRARERO.FileTransferService.Tests
             Directory.Delete(_temp, true);
         }
 
-        // S3: serial number from the /ISAPI/Network page, files over FTP.
+        // DTCO terminal: serial number from the /ISAPI/Network page, files over FTP.
         [Fact]
         public void DtcoTerminalFilesBecomeContainers()
         {
@@ -53,7 +53,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S4: the TCP protocol, files of more than one block, archived at the terminal, time set.
+        // Indoor terminal: the TCP protocol, files of more than one block, archived at the terminal, time set.
         [Fact]
         public void IndoorTerminalFilesBecomeContainersAndAreArchivedThere()
         {
@@ -93,7 +93,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S5: PGP messages decrypted with the terminal's DLT key.
+        // VDO Smart terminal: PGP messages decrypted with the terminal's DLT key.
         [Fact]
         public void VdoSmartTerminalFilesAreDecryptedIntoContainers()
         {
@@ -109,7 +109,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S8
+        // FTP server
         [Fact]
         public void FtpServerFilesBecomeContainers()
         {
@@ -125,7 +125,7 @@ namespace DRARERO.FileTransferService.Tests
             }
         }
 
-        // S9: no directory set, so the user's home directory is read.
+        // SFTP server: no directory set, so the user's home directory is read.
         [Fact]
         public void SftpServerFilesBecomeContainers()
         {
