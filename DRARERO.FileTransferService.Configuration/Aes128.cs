@@ -35,10 +35,10 @@ namespace DRARERO.FileTransferService.Configuration
                 Key = AesKey,
                 IV = AesIV
             })
-            using (var decryptor = aes.CreateEncryptor())
+            using (var encryptor = aes.CreateEncryptor())
             using (var memoryStream = new MemoryStream())
             {
-                using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Write))
+                using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
                 {
                     using (var streamWriter = new StreamWriter(cryptoStream))
                     {
@@ -62,10 +62,10 @@ namespace DRARERO.FileTransferService.Configuration
                 Key = AesKey,
                 IV = AesIV
             })
-            using (var encryptor = aes.CreateDecryptor())
+            using (var decryptor = aes.CreateDecryptor())
             using (var memoryStream = new MemoryStream(value))
             {
-                using (var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Read))
+                using (var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read))
                 {
                     using (var streamReader = new StreamReader(cryptoStream))
                     {
