@@ -26,18 +26,18 @@ namespace DRARERO.FileTransferService.Configuration
         {
             get
             {
-                byte[] apiKeyEncrypted;
+                byte[] encryptedPassword;
                 // Invalid or missing Base64 is swallowed and makes the getter return null instead
                 // of throwing.
                 try
                 {
-                    apiKeyEncrypted = System.Convert.FromBase64String(PasswordAsAes128EncodedBase64String);
+                    encryptedPassword = System.Convert.FromBase64String(PasswordAsAes128EncodedBase64String);
                 }
                 catch (System.Exception)
                 {
-                    apiKeyEncrypted = null;
+                    encryptedPassword = null;
                 }
-                if (apiKeyEncrypted != null) return Aes128.Decode(apiKeyEncrypted);
+                if (encryptedPassword != null) return Aes128.Decode(encryptedPassword);
                 return null;
             }
             set { PasswordAsAes128EncodedBase64String = System.Convert.ToBase64String(Aes128.Encode(value)); }
