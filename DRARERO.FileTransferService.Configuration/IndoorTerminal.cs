@@ -203,7 +203,7 @@ namespace DRARERO.FileTransferService.Configuration
             // received.
             if ((length > 7) && (buffer[3] == 24) && (buffer[2] > 2) && FitsInReply(buffer, length, 5))
             {
-                var deviceId = DeviceIdRequest.FromArray(buffer, 5);
+                var deviceId = DeviceIdAnswer.FromArray(buffer, 5);
                 serialNumber = new string(deviceId.DeviceId).TrimEnd('\0');
                 return true;
             }
@@ -239,7 +239,7 @@ namespace DRARERO.FileTransferService.Configuration
             // Unlike V1, the reply type is not checked.
             if ((length > 7) && (buffer[2] > 2) && FitsInReply(buffer, length, 5))
             {
-                var deviceId = DeviceIdRequest.FromArray(buffer, 5);
+                var deviceId = DeviceIdAnswer.FromArray(buffer, 5);
                 serialNumber = new string(deviceId.DeviceId).TrimEnd('\0');
                 return true;
             }
@@ -550,16 +550,16 @@ namespace DRARERO.FileTransferService.Configuration
             }
         }
 
-        private class DeviceIdRequest
+        private class DeviceIdAnswer
         {
             public ushort DeviceIdSize;
             public char[] DeviceId;
 
-            public static DeviceIdRequest FromArray(byte[] buffer, int offset)
+            public static DeviceIdAnswer FromArray(byte[] buffer, int offset)
             {
-                var ip = new DeviceIdRequest { DeviceIdSize = BitConverter.ToUInt16(buffer, offset) };
-                ip.DeviceId = Encoding.Default.GetString(buffer, offset + 2, ip.DeviceIdSize).ToCharArray();
-                return ip;
+                var data = new DeviceIdAnswer { DeviceIdSize = BitConverter.ToUInt16(buffer, offset) };
+                data.DeviceId = Encoding.Default.GetString(buffer, offset + 2, data.DeviceIdSize).ToCharArray();
+                return data;
             }
         }
 
