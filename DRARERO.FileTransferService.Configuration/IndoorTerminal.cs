@@ -65,7 +65,7 @@ namespace DRARERO.FileTransferService.Configuration
             request[04] = 0x00;
 
             // 5: Type
-            request[05] = (byte)5;
+            request[05] = 5;
 
             // 6: Counter
             request[06] = IncrementCounter();
@@ -448,15 +448,15 @@ namespace DRARERO.FileTransferService.Configuration
             {
                 // FileNameSize sets the buffer size, so it must match the encoded byte count or
                 // BlockCopy throws.
-                var buffer = new byte[sizeof(ushort) + (int)FileNameSize];
+                var buffer = new byte[sizeof(ushort) + FileNameSize];
                 Buffer.BlockCopy(BitConverter.GetBytes(FileNameSize), 0, buffer, 0, sizeof(ushort));
                 if (version == 1)
                 {
-                    Buffer.BlockCopy(Encoding.Default.GetBytes(FileName), 0, buffer, 2, (int)FileNameSize);
+                    Buffer.BlockCopy(Encoding.Default.GetBytes(FileName), 0, buffer, 2, FileNameSize);
                 }
                 else
                 {
-                    Buffer.BlockCopy(Encoding.Unicode.GetBytes(FileName), 0, buffer, 2, (int)FileNameSize);
+                    Buffer.BlockCopy(Encoding.Unicode.GetBytes(FileName), 0, buffer, 2, FileNameSize);
                 }
 
                 return buffer;
@@ -486,13 +486,13 @@ namespace DRARERO.FileTransferService.Configuration
                 if (version == 1)
                 {
                     data.FileName =
-                        Encoding.Default.GetString(buffer, offset + 14, (int) data.FileNameSize).
+                        Encoding.Default.GetString(buffer, offset + 14, data.FileNameSize).
                             ToCharArray();
                 }
                 else
                 {
                     data.FileName =
-                       Encoding.Unicode.GetString(buffer, offset + 14, (int)data.FileNameSize).
+                       Encoding.Unicode.GetString(buffer, offset + 14, data.FileNameSize).
                            ToCharArray();
                 }
 
@@ -522,11 +522,11 @@ namespace DRARERO.FileTransferService.Configuration
 
                 if (version == 1)
                 {
-                    Buffer.BlockCopy(Encoding.Default.GetBytes(FileName), 0, buffer, 8, (int) FileNameSize);
+                    Buffer.BlockCopy(Encoding.Default.GetBytes(FileName), 0, buffer, 8, FileNameSize);
                 }
                 else
                 {
-                    Buffer.BlockCopy(Encoding.Unicode.GetBytes(FileName), 0, buffer, 8, (int) FileNameSize);
+                    Buffer.BlockCopy(Encoding.Unicode.GetBytes(FileName), 0, buffer, 8, FileNameSize);
                 }
 
                 return buffer;
