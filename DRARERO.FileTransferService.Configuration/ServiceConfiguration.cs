@@ -1321,21 +1321,21 @@ namespace DRARERO.FileTransferService.Configuration
                     nameElement.InnerText = indoorTerminal.Name;
                     indoorTerminalElement.AppendChild(nameElement);
 
-                    XmlElement dtcoTerminalAddressElement = xmlDocument.CreateElement("Address");
-                    dtcoTerminalAddressElement.InnerText = indoorTerminal.Address;
-                    indoorTerminalElement.AppendChild(dtcoTerminalAddressElement);
+                    XmlElement indoorTerminalAddressElement = xmlDocument.CreateElement("Address");
+                    indoorTerminalAddressElement.InnerText = indoorTerminal.Address;
+                    indoorTerminalElement.AppendChild(indoorTerminalAddressElement);
 
-                    XmlElement dtcoTerminalPortElement = xmlDocument.CreateElement("Port");
-                    dtcoTerminalPortElement.InnerText = indoorTerminal.Port.ToString(CultureInfo.InvariantCulture);
-                    indoorTerminalElement.AppendChild(dtcoTerminalPortElement);
+                    XmlElement indoorTerminalPortElement = xmlDocument.CreateElement("Port");
+                    indoorTerminalPortElement.InnerText = indoorTerminal.Port.ToString(CultureInfo.InvariantCulture);
+                    indoorTerminalElement.AppendChild(indoorTerminalPortElement);
 
-                    XmlElement dtcoTerminalCustomerElement = xmlDocument.CreateElement("Customer");
-                    dtcoTerminalCustomerElement.InnerText = indoorTerminal.Customer.HasValue ? indoorTerminal.Customer.Value.ToString(CultureInfo.InvariantCulture) : "";
-                    indoorTerminalElement.AppendChild(dtcoTerminalCustomerElement);
+                    XmlElement indoorTerminalCustomerElement = xmlDocument.CreateElement("Customer");
+                    indoorTerminalCustomerElement.InnerText = indoorTerminal.Customer.HasValue ? indoorTerminal.Customer.Value.ToString(CultureInfo.InvariantCulture) : "";
+                    indoorTerminalElement.AppendChild(indoorTerminalCustomerElement);
 
-                    XmlElement dtcoTerminalOrganizationalUnitElement = xmlDocument.CreateElement("OrganizationalUnitName");
-                    dtcoTerminalOrganizationalUnitElement.InnerText = indoorTerminal.OrganizationalUnitName;
-                    indoorTerminalElement.AppendChild(dtcoTerminalOrganizationalUnitElement);
+                    XmlElement indoorTerminalOrganizationalUnitElement = xmlDocument.CreateElement("OrganizationalUnitName");
+                    indoorTerminalOrganizationalUnitElement.InnerText = indoorTerminal.OrganizationalUnitName;
+                    indoorTerminalElement.AppendChild(indoorTerminalOrganizationalUnitElement);
 
                     indoorTerminalsElement.AppendChild(indoorTerminalElement);
                 }
@@ -1352,21 +1352,21 @@ namespace DRARERO.FileTransferService.Configuration
                     nameElement.InnerText = vdoSmartTerminal.Name;
                     vdoSmartElement.AppendChild(nameElement);
 
-                    XmlElement dtcoTerminalAddressElement = xmlDocument.CreateElement("Address");
-                    dtcoTerminalAddressElement.InnerText = vdoSmartTerminal.Address;
-                    vdoSmartElement.AppendChild(dtcoTerminalAddressElement);
+                    XmlElement vdoSmartTerminalAddressElement = xmlDocument.CreateElement("Address");
+                    vdoSmartTerminalAddressElement.InnerText = vdoSmartTerminal.Address;
+                    vdoSmartElement.AppendChild(vdoSmartTerminalAddressElement);
 
-                    XmlElement dtcoTerminalPortElement = xmlDocument.CreateElement("Port");
-                    dtcoTerminalPortElement.InnerText = vdoSmartTerminal.Port.ToString(CultureInfo.InvariantCulture);
-                    vdoSmartElement.AppendChild(dtcoTerminalPortElement);
+                    XmlElement vdoSmartTerminalPortElement = xmlDocument.CreateElement("Port");
+                    vdoSmartTerminalPortElement.InnerText = vdoSmartTerminal.Port.ToString(CultureInfo.InvariantCulture);
+                    vdoSmartElement.AppendChild(vdoSmartTerminalPortElement);
 
-                    XmlElement dtcoTerminalCustomerElement = xmlDocument.CreateElement("Customer");
-                    dtcoTerminalCustomerElement.InnerText = vdoSmartTerminal.Customer.HasValue ? vdoSmartTerminal.Customer.Value.ToString(CultureInfo.InvariantCulture) : "";
-                    vdoSmartElement.AppendChild(dtcoTerminalCustomerElement);
+                    XmlElement vdoSmartTerminalCustomerElement = xmlDocument.CreateElement("Customer");
+                    vdoSmartTerminalCustomerElement.InnerText = vdoSmartTerminal.Customer.HasValue ? vdoSmartTerminal.Customer.Value.ToString(CultureInfo.InvariantCulture) : "";
+                    vdoSmartElement.AppendChild(vdoSmartTerminalCustomerElement);
 
-                    XmlElement dtcoTerminalOrganizationalUnitElement = xmlDocument.CreateElement("OrganizationalUnitName");
-                    dtcoTerminalOrganizationalUnitElement.InnerText = vdoSmartTerminal.OrganizationalUnitName;
-                    vdoSmartElement.AppendChild(dtcoTerminalOrganizationalUnitElement);
+                    XmlElement vdoSmartTerminalOrganizationalUnitElement = xmlDocument.CreateElement("OrganizationalUnitName");
+                    vdoSmartTerminalOrganizationalUnitElement.InnerText = vdoSmartTerminal.OrganizationalUnitName;
+                    vdoSmartElement.AppendChild(vdoSmartTerminalOrganizationalUnitElement);
 
                     XmlElement vdoSmartTerminalDltKeyElement = xmlDocument.CreateElement("DltKey");
                     vdoSmartTerminalDltKeyElement.InnerText = vdoSmartTerminal.DltKeyAsAes128EncodedBase64String;
@@ -1466,10 +1466,10 @@ namespace DRARERO.FileTransferService.Configuration
                     portElement.InnerText = ftpServer.Port.ToString(CultureInfo.InvariantCulture);
                     ftpServerElement.AppendChild(portElement);
 
-                    XmlElement encriptionElement = xmlDocument.CreateElement("Encryption");
+                    XmlElement encryptionElement = xmlDocument.CreateElement("Encryption");
                     // bool formatting gives "True" or "False", which bool.TryParse reads back.
-                    encriptionElement.InnerText = ftpServer.Encryption.ToString(CultureInfo.InvariantCulture);
-                    ftpServerElement.AppendChild(encriptionElement);
+                    encryptionElement.InnerText = ftpServer.Encryption.ToString(CultureInfo.InvariantCulture);
+                    ftpServerElement.AppendChild(encryptionElement);
 
                     XmlElement directoryElement = xmlDocument.CreateElement("Directory");
                     directoryElement.InnerText = ftpServer.Directory;
