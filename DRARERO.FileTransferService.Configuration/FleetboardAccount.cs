@@ -70,7 +70,7 @@ namespace DRARERO.FileTransferService.Configuration
             get
             {
                 if (_downloadType != FleetboardAccountDownloadType.NotSpecified) return _downloadType;
-                return DownloadType = FleetboardAccountDownloadType.Drivers + 3;
+                return DownloadType = FleetboardAccountDownloadType.DriversAndVehicles;
             }
             set { _downloadType = value;}
         }
