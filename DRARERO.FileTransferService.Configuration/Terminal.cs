@@ -98,7 +98,7 @@ namespace DRARERO.FileTransferService.Configuration
         /// Formats bytes as upper-case hex joined by colons, e.g. {0x00, 0x1A, 0xFF} gives
         /// "00:1A:FF"; an empty array gives "".
         /// </summary>
-        protected static string MacAdressToString(byte[] macAddress)
+        protected static string MacAddressToString(byte[] macAddress)
         {
             var macAddressString = new System.Text.StringBuilder();
             for (var i = 0; i < macAddress.Length; i++)

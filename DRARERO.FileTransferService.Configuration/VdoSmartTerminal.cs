@@ -213,10 +213,10 @@ namespace DRARERO.FileTransferService.Configuration
 
         public override void DeleteFile(RemoteFile file)
         {
-            using (var downloadFileClient = new WebClient())
+            using (var deleteFileClient = new WebClient())
             {
-                downloadFileClient.Headers.Add("key", Key);
-                downloadFileClient.UploadString($"http://{Address}:{Port}/api/list/?type=delete&name={HttpUtility.UrlEncode(file.FileName)}", "");
+                deleteFileClient.Headers.Add("key", Key);
+                deleteFileClient.UploadString($"http://{Address}:{Port}/api/list/?type=delete&name={HttpUtility.UrlEncode(file.FileName)}", "");
             }
         }
 

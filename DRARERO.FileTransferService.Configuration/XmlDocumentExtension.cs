@@ -10,10 +10,10 @@ namespace DRARERO.FileTransferService.Configuration
         /// </summary>
         public static XmlNode GetElementByTagName(this XmlDocument xmlDocument, string name)
         {
-            var theNodeByTagName = xmlDocument.GetElementsByTagName(name);
-            if (theNodeByTagName.Count > 0)
+            var elements = xmlDocument.GetElementsByTagName(name);
+            if (elements.Count > 0)
             {
-                return theNodeByTagName[0];
+                return elements[0];
             }
 
             return null;
