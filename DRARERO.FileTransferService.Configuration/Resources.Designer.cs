@@ -51,17 +51,23 @@ namespace DRARERO.FileTransferService.Configuration {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to &lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot; ?&gt;
-        ///&lt;LogServer&gt;
+        ///   Looks up a localized string similar to &lt;?xml version=&quot;1.0&quot; encoding=&quot;utf-8&quot;?&gt;
+        ///&lt;ServiceConfiguration&gt;
+        ///  &lt;PollInterval&gt;00:01:00&lt;/PollInterval&gt;
+        ///  &lt;FileReceiver&gt;Original&lt;/FileReceiver&gt;
+        ///  &lt;DeleteInterval&gt;30&lt;/DeleteInterval&gt;
+        ///  &lt;WebService&gt;
+        ///    &lt;URL /&gt;
+        ///    &lt;User /&gt;
+        ///    &lt;Customer&gt;0&lt;/Customer&gt;
+        ///  &lt;/WebService&gt;
         ///  &lt;Proxy&gt;
-        ///    &lt;Type&gt;None&lt;/Type&gt;
+        ///    &lt;Type&gt;NoProxy&lt;/Type&gt;
         ///    &lt;Address /&gt;
         ///    &lt;Port&gt;0&lt;/Port&gt;
         ///    &lt;User /&gt;
-        ///    &lt;PasswordAsAes128EncodedBase64String /&gt;
         ///  &lt;/Proxy&gt;
-        ///  &lt;BlackList /&gt;
-        ///&lt;/LogServer&gt;.
+        ///&lt;/ServiceConfiguration&gt;.
         /// </summary>
         internal static string DefaultConfiguration {
             get {
